@@ -53,7 +53,7 @@ namespace _torneVik.GameBox.Config
             //反序列化当前用户账户
             doc.SelectSingleNode("Users/UserName").InnerText = model.UserName;
             //反序列化当前用户密码
-            doc.SelectSingleNode("Users/Password").InnerText = model.Password == string.Empty ? string.Empty : Encrypt.DES.EncryptString(model.Password);
+            doc.SelectSingleNode("Users/Password").InnerText = model.Password == string.Empty ? string.Empty : Common.Encrypt.DES.EncryptString(model.Password);
             //反序列化当前用户呢称
             doc.SelectSingleNode("Users/NickName").InnerText = model.NickName;
             //反序列化当前用户邮箱

@@ -10,6 +10,7 @@ namespace _torneVik.GameBox.Control
     [Serializable]
     public class ControlModel
     {
+        [NonSerialized] //WebBrowser不可序列化,不保存
         private WebBrowser homecenterWebBrowser = null;
         public WebBrowser HomeCenterWebBrowser
         {

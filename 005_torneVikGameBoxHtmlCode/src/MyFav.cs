@@ -286,7 +286,7 @@ function SetStateDocument(gameid,speed,progressBar,stateStr,isInstall)
    
    switch(stateStr)
    {
-       case ""Stopped""://已停止
+       case ""Stop""://已停止
            document.getElementById(""button_startgame_""+gameid).style.display = ""none"";
            document.getElementById(""button_down_""+gameid).style.display = ""none"";
            document.getElementById(""install_""+gameid).style.display = ""none"";
@@ -299,7 +299,7 @@ function SetStateDocument(gameid,speed,progressBar,stateStr,isInstall)
            GetDocument(""speedText_""+gameid).innerText = ""已暂停..."";
        break;
        
-       case ""Started""://已启动
+       case ""Running""://已启动
        
        //alert(stateStr);
        //alert(gameid);
@@ -315,7 +315,7 @@ function SetStateDocument(gameid,speed,progressBar,stateStr,isInstall)
            GetDocument(""speedText_""+gameid).innerText = speed+""/s"";
        break;
        
-       case ""Waiting""://等待下载
+       case ""Idle""://等待下载
            document.getElementById(""button_startgame_""+gameid).style.display = ""none"";
            document.getElementById(""button_down_""+gameid).style.display = ""none"";
            document.getElementById(""install_""+gameid).style.display = ""none"";
@@ -342,7 +342,7 @@ function SetStateDocument(gameid,speed,progressBar,stateStr,isInstall)
          }
        break;
        
-       case ""Failed""://下载失败
+       case ""Error""://下载失败
        break;
    }
 }
@@ -370,8 +370,8 @@ function GetDocument(obj)
             return @" <td height=""100"">
 	 <table width=""428"" border=""0"" align=""left"" cellpadding=""0"" cellspacing=""0"" class=""pcan_bg"" onMouseOver=""this.className='pcan_bg2'"" onMouseOut=""this.className='pcan_bg'"" onmousedown=""if(event.button == 2) window.external.OpenMyFavRightMenu(@GameID@,'@GameName@',@GameClassID@,'@GameUrl@','@GamePicUrl@',2);"">
   <tr>
-    <td width=""160"" rowspan=""4""><a href=""javascript:window.external.OpenIntro(@GameID@,'@GameName@',@GameClassID@,2)"" class=""l4"" title=""点击查看《@GameName@》的介绍""><img src=""@GamePicUrl@"" border=""0""width=""144"" height=""81""></a></td>
-    <td align=""left""><a href=""javascript:window.external.OpenIntro(@GameID@,'@GameName@',@GameClassID@,2)"" class=""huise"" title=""点击查看《@GameName@》的介绍"">@GameNameCut2@</a></td>
+    <td width=""160"" rowspan=""4""><a href=""javascript:window.external.OpenIntro(@GameID@,'@GameName@',@GameClassID@,2,'@GameUrl@','@GamePicUrl@')"" class=""l4"" title=""点击查看《@GameName@》的介绍""><img src=""@GamePicUrl@"" border=""0""width=""144"" height=""81""></a></td>
+    <td align=""left""><a href=""javascript:window.external.OpenIntro(@GameID@,'@GameName@',@GameClassID@,2,'@GameUrl@','@GamePicUrl@')"" class=""huise"" title=""点击查看《@GameName@》的介绍"">@GameNameCut2@</a></td>
   </tr>
   <tr>
     <td align=""left"" valign=""top"" class=""putong"">分类：<span class=""red"">@GameClassName@</span></td>

@@ -12,27 +12,19 @@ using System.Windows.Forms;
 using System.Media;
 
 using _torneVik.GameBox.Control;
-using _torneVik.GameBox.Common.Skin;
 
 using _torneVik.GameBox.Config;
 using _torneVik.GameBox.Data.Entity;
 using _torneVik.GameBox.Data.DAO;
 using _torneVik.GameBox.HtmlCode;
-using _torneVik.GameBox.Common.Web;
-using _torneVik.GameBox.Manage.PlayerManage;
-using _torneVik.GameBox.Config.FlashPlayer;
 
-using _torneVik.GameBox.Manage.Software;
 
 
 using System.Net.NetworkInformation;
 
 using _torneVik.GameBox.Common;
-using _torneVik.GameBox.Common.Web.Page;
 using _torneVik.GameBox.Common.Encrypt;
-using _torneVik.GameBox.Common.ProgressBarThread;
 using _torneVik.GameBox.Down;
-using IrisSkin2;
 using Microsoft.Win32;
 
 
@@ -97,6 +89,7 @@ namespace _torneVik.GameBox.UI
 
         private void rptUserLogin_Click(object sender, System.EventArgs e)
         {
+            UserLoginComment(string.Empty, true);
         }
 
         private void ClerStateTips()

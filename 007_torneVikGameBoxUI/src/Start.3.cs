@@ -620,7 +620,12 @@ namespace _torneVik.GameBox.UI
         }
         private void rptDownRightMenu_进入游戏社区_Click(object sender, EventArgs e)
         {
-
+            var task = (DTask)((DataRowView)bindingSource1.Current)["Task"];
+            string par = "action=gameclub&gameid=" + task.TaskData.GameID
+                + "&gametype=2"
+                + "&userid=" + userID + "&username=" + userName
+                + "&password=" + password;
+            OpenWWW(par);
         }
         private void down_menu_SendToDesktop_Click(object sender, EventArgs e)
         {

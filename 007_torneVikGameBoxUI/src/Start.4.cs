@@ -7,13 +7,11 @@ using _torneVik.GameBox.Data.DAO;
 using _torneVik.GameBox.Common;
 using _torneVik.GameBox.Down;
 using _torneVik.GameBox.Data.Entity;
-using _torneVik.GameBox.Data.DataHelper;
 using _torneVik.GameBox.Manage;
 using _torneVik.GameBox.Config;
 using System.Threading;
 using System.Net;
 using System.Drawing;
-using _torneVik.GameBox.Control.HighLightTree;
 using System.IO.MemoryMappedFiles;
 
 namespace _torneVik.GameBox.UI {
@@ -350,7 +348,7 @@ namespace _torneVik.GameBox.UI {
 
             if (rightModel.GameType == 1) {
                 CreateDesktopShortcut csc = new CreateDesktopShortcut();
-                csc.Arguments = "mode=open&gametype=1&gameid=" + rightModel.GameID;
+                csc.Arguments = "mode=player&gametype=1&gameid=" + rightModel.GameID;
                 csc.Description = "悦游游戏盒";
                 csc.ShortcutName = rightModel.GameName;
                 csc.TargetPath = Utils.GetStartPath(true) + "\\1000yougamebox.exe";
@@ -527,6 +525,7 @@ namespace _torneVik.GameBox.UI {
         }
 
         private void rptOpenSystemMenu_Click(object sender, EventArgs e) {
+            rptSystemMenu.Show(imageButton1, new Point(0, 56));
         }
 
         private void imageButton1_Click(object sender, EventArgs e) {

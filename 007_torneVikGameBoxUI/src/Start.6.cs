@@ -10,8 +10,6 @@ using _torneVik.GameBox.Control;
 using _torneVik.GameBox.Config;
 using _torneVik.GameBox.Data.Entity;
 using _torneVik.GameBox.Data.DAO;
-using _torneVik.GameBox.Util;
-using _torneVik.GameBox.DownLoad;
 
 namespace _torneVik.GameBox.UI
 {

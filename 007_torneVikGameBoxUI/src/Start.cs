@@ -275,6 +275,10 @@ namespace _torneVik.GameBox.UI
 
         private void rptMyFavRightMuen_下载_Click(object sender, EventArgs e)
         {
+            if (rightMenuParameter.GameType == 1)
+                StartPlayerWeb2(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.ClassID, rightMenuParameter.ClassName, rightMenuParameter.GamePath, rightMenuParameter.SmallPic);
+            else
+                PCGameDownload(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.GamePath, rightMenuParameter.SmallPic);
         }
 
         private void rptMyFavRightMuen_开始游戏_Click(object sender, EventArgs e)
@@ -299,6 +303,7 @@ namespace _torneVik.GameBox.UI
 
         private void rptMyFavRightMuen_发送到桌面快捷方式_Click(object sender, EventArgs e)
         {
+            CreateShortcutToDesktop(rightMenuParameter);
         }
 
         private void AddFav(RightMenuParameter rightModel)

@@ -1,0 +1,101 @@
+using System;
+using System.Data;
+using System.Threading;
+using System.Windows.Forms;
+using _torneVik.GameBox.Common;
+using _torneVik.GameBox.Data.DAO;
+using _torneVik.GameBox.Data.Entity;
+using _torneVik.GameBox.Down;
+using _torneVik.GameBox.Manage;
+
+namespace _torneVik.GameBox.UI
+{
+    public partial class Start : Form
+    {
+        #region 字段
+        /// <summary>
+        /// 右键菜单的参数
+        /// </summary>
+        private RightMenuParameter rightMenuParameter = new RightMenuParameter();
+
+        //登陆的用户
+        private int userID;
+        private string userName;
+        private string nickName;
+        private string password;
+
+        private LocalGamesDAO localGamesDAO = new LocalGamesDAO();
+        /// <summary>
+        /// 正在下载的小游戏
+        /// </summary>
+        private LocalGamesInfo localGamesInfo = new LocalGamesInfo();
+
+        //单机游戏下载
+        private Download m_Download;
+        private WMessage m_message = new WMessage();
+        private DataTable m_TaskTable;
+        private DataTable m_TaskTable2;
+        private int treeStateInt;
+        private long downAllSpeed;
+
+        //小游戏下载
+        private long fileLength;
+        private long downLength;
+        private long downLenght_continue;
+        private bool stopDown;
+        private string localSwfPath;
+
+        //玩过的游戏页面
+        private int playedopentype;
+        private int playedopentime;
+
+        //同步
+        private bool synFaving;
+        private bool synPlyeing;
+        private int lsynNum;
+        private int ssynNum;
+
+        //自动更新
+        private string updateSetupUrl;
+        private string upVersion;
+        private string upPublishDate;
+        private string upContent;
+        private bool isCheckUpdateHomePage;
+        #endregion
+
+        public Start()
+        {
+            InitializeComponent();
+            userInit();
+            m_Download = new Download(systemInfo.TaskCount, systemInfo.ThreadCount);
+            RegDownloadEvent();
+
+            //页面中的脚本(window.external)调用本窗体的公共方法
+            rptwebBrowser_Center.ObjectForScripting = this;
+            rptwebBrowser_Right.ObjectForScripting = this;
+            rptwebBrowser_tornevikLog.ObjectForScripting = this;
+            rptLocalGame_WebBrowser_center.ObjectForScripting = this;
+            rptWebBrowser_MyFav.ObjectForScripting = this;
+            rptWebBrowser_Played.ObjectForScripting = this;
+            rptWebPlayer.ObjectForScripting = this;
+        }
+
+        private void Start_Load(object sender, EventArgs e)
+        {
+            new Thread(CheckUserLoginState) { IsBackground = true }.Start();
+            new Thread(delegate()
+            {
+                //检测更新失败不影响使用，只记录日志
+                try { CkechUpdate(); }
+                catch (Exception ex) { new LogManage().writeLog(ex, Utils.GetStartPath() + "\\Log"); }
+            }) { IsBackground = true }.Start();
+            isCheckUpdateHomePage = true;
+            Page_UpdatePage();
+
+            MakeLocalGame();
+            OpenFav();
+            OpenPlayedGame(1, 1);
+            OpenHomeCenter();
+        }
+    }
+}
