@@ -55,7 +55,7 @@ namespace _torneVik.GameBox.UI
             rptGameName.Text = gameName;
             if (!string.IsNullOrEmpty(smallPic))
                 rptSmallPic.ImageLocation = smallPic;
-            rptIntro.Url = new Uri("http://boxflashpage.gamebox.example//BoxPage/Go.aspx?action=intro&GameID=" + gameID + "&GameType=" + gameType);
+            rptIntro.Url = new Uri("http://boxflashpage.gamebox.example//BoxPage/Go.aspx?action=game&GameID=" + gameID);
 
             //单机游戏：已下载的显示开始按钮，未下载的显示下载按钮
             bool isLocal = gameType == 2 && new LocalGamesDAO().Exists(gameType, gameID);

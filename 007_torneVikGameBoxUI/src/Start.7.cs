@@ -83,12 +83,7 @@ namespace _torneVik.GameBox.UI
         private void Start_Load(object sender, EventArgs e)
         {
             new Thread(CheckUserLoginState) { IsBackground = true }.Start();
-            new Thread(delegate()
-            {
-                //检测更新失败不影响使用，只记录日志
-                try { CkechUpdate(); }
-                catch (Exception ex) { new LogManage().writeLog(ex, Utils.GetStartPath() + "\\Log"); }
-            }) { IsBackground = true }.Start();
+            new Thread(CkechUpdate) { IsBackground = true }.Start();
             isCheckUpdateHomePage = true;
             Page_UpdatePage();
 

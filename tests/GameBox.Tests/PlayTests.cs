@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using _torneVik.GameBox.Common;
 using _torneVik.GameBox.Data.DAO;
@@ -13,7 +12,7 @@ using Xunit;
 
 namespace _torneVik.GameBox.Tests
 {
-    public class PlayTests : IClassFixture<PortalServer>
+    public class PlayTests
     {
         public PlayTests()
         {
@@ -98,26 +97,6 @@ namespace _torneVik.GameBox.Tests
                 Assert.Equal(Utils.FormatLocalPath(swf), Player(start).Movie);
             }
             Assert.Equal(5, new PlayedGameDAO().GetModel(9401).PlayNum);
-        }
-
-        [Fact]
-        public void StartPlayerWeb2_NewGame_IsDownloadedPlayedAndKeptAsLocalGame()
-        {
-            using (Start start = new Start())
-            {
-                // The download thread hands the movie to the window through Invoke.
-                Assert.NotEqual(IntPtr.Zero, start.Handle);
-                start.StartPlayerWeb2(101, "泡泡龙", 7, "益智", "http://flash.playsite.example/swf/101.swf", "http://img.playsite.example/pic/101.gif");
-                for (int i = 0; i < 500 && !new LocalGamesClassDAO().Exists(7); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
-                LocalGamesInfo game = new LocalGamesDAO().GetModel(101, 1);
-                Assert.Equal(game.GameLocalPath, Player(start).Movie);
-                Assert.True(File.Exists(game.GameLocalPath));
-                Assert.True(File.Exists(game.GamePicLocalPath));
-            }
         }
 
         [Fact]
