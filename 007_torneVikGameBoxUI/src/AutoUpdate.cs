@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using _torneVik.GameBox.Manage;
 
@@ -39,8 +40,9 @@ namespace _torneVik.GameBox.UI
 
         private void AutoUpdate_Shown(object sender, EventArgs e)
         {
+            //在对话框的消息循环中开始：下载完成时Application.Exit会释放本对话框
             if (isAutoUpdate)
-                StartDownload();
+                BeginInvoke(new MethodInvoker(StartDownload));
         }
 
         private void rptUpdate_Click(object sender, EventArgs e)
@@ -60,8 +62,14 @@ namespace _torneVik.GameBox.UI
         {
             rptUpdate.Enabled = false;
             string fileName = Path.Combine(Path.GetTempPath(), Path.GetFileName(new Uri(url).LocalPath));
+            //上次已下载完整的安装包重新下载(httpDownFile对完整的文件不安装)，未完整的续传
+            if (File.Exists(fileName) && new FileInfo(fileName).Length == new HttpDownLoad().getDownLength(url))
+                File.Delete(fileName);
             if (new HttpDownLoad().httpDownFile(url, fileName, rptProgressBar, rptState, rptSpeed) == string.Empty)
                 rptUpdate.Enabled = true;
+            else
+                //安装程序已启动：httpDownFile的Application.Exit只结束了本对话框的消息循环，之后再结束主窗口的
+                SynchronizationContext.Current.Post(delegate { Application.Exit(); }, null);
         }
 
         #region Windows 窗体设计器生成的代码

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
-using _torneVik.GameBox.Control;
-using _torneVik.GameBox.Manage;
 
 namespace _torneVik.GameBox.UI
 {
@@ -20,15 +18,7 @@ namespace _torneVik.GameBox.UI
             Application.SetCompatibleTextRenderingDefault(false);
             Start start = new Start();
             if (args.Length > 0)
-            {
-                //窗体显示后再处理外链参数
-                start.Shown += delegate
-                {
-                    ControlModel model = new ControlModel();
-                    model.HomeCenterWebBrowser = start.rptwebBrowser_Center;
-                    PlayerManage.OpenUrlWorks(args[0], model);
-                };
-            }
+                start.StartArgument = args[0];
             Application.Run(start);
         }
 

@@ -184,6 +184,7 @@ namespace _torneVik.GameBox.UI
         {            
             string url = "http://boxflashpage.playsite.example//ClientPageFile/HomeFile.zip";
             string fileName = Utils.GetStartPath() + "/html/home/ServerHome/Home_" + DateTime.Now.ToString("yyyyMMdd") + ".zip";
+            bool isStartUpdate = isCheckUpdateHomePage; //启动时的更新，解压后仍打开外链参数的页面
 
             if (isCheckUpdateHomePage)
             {
@@ -215,6 +216,7 @@ namespace _torneVik.GameBox.UI
                 Utils.Zip.UnZip(fileName, Utils.GetStartPath() + "/html/home/");
                 rptwebBrowser_Center.Url = new Uri(Utils.GetStartPath() + "/html/Home/center/index.html");
                 rptwebBrowser_Right.Url = new Uri(Utils.GetStartPath() + "/html/Home/right/index.html");
+                if (isStartUpdate) OpenStartArgument();
                 rptTips.Text = DateTime.Now.Month + "月" + DateTime.Now.Day + "日，最新游戏更新成功！";
             }
             catch (Exception ex)
@@ -301,6 +303,11 @@ namespace _torneVik.GameBox.UI
                 _torneVik.GameBox.UI.Com.Interface.Users.Users users = new _torneVik.GameBox.UI.Com.Interface.Users.Users();
                 FavDAO localFav = new FavDAO();
                 Com.Interface.Users.SynResult sr = users.SynFlashGameFav(userID, userName, password, "YOUR_SYNC_KEY", localFav.GetList());
+                if (sr.Type == 0 || sr.Type == 1)
+                {
+                    synFaving = false;
+                    StateTips(string.Empty);
+                }
                 if (sr.Type == 0)
                     MessageBox.Show("与服务器的通信密匙错误，产生此问题的原因可能是您下载的游戏盒为修改版本，非官方原版，请到官方下载原版覆盖安装！", "同步错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 else if (sr.Type == 1)
@@ -383,6 +390,7 @@ namespace _torneVik.GameBox.UI
                     fi.GameUrl = Common.ConType.ToStr(dr["FlashServer"]) + Common.ConType.ToStr(dr["GameUrl"]);
                     fi.LastTime = Common.ConType.ToDateTime(dr["LastPlayeTime"]);
                     fi.PlayNum = Common.ConType.ToInt32(dr["PlayeNum"]);
+                    fi.GameType = 1;
                     localPlayed.Add(fi);
                 }
                 this.Invoke(new SetVisibleDelegate(PlayedSynSuccess));
@@ -550,6 +558,7 @@ namespace _torneVik.GameBox.UI
             Com.Interface.AutoUpdate.VersionInfo vi = au.CheckUpdate("2.2.2");
             updateSetupUrl = vi.UpgradeUrl;
             upVersion = vi.Version;           
+            upPublishDate = vi.PublishDate;
             upContent = vi.UpdateContent;
             switch (vi.UpdateType)
             {

@@ -552,10 +552,10 @@ namespace _torneVik.GameBox.UI
                     bindingSource1.Remove(item);
                 }
                 bindingSource1.EndEdit();
+                DownloadTimerStop();
             }
             //保存下载列表
             m_Download.TaskMag.SaveTaskList(Utils.GetStartPath() + "/DwonloadTaskList.config");
-            DownloadTimerStop();
             UpdateTaskCount();
         }
         #endregion

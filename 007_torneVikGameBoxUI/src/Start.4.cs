@@ -35,6 +35,7 @@ namespace _torneVik.GameBox.UI {
         public void InstallPCGame(DTask task) {
             InstallPCGame(task.TaskData.GameID, task.Name, task.FileName, task.URL, task.TaskData.GameSmallPic, task.TaskData.FileSize);
             task.TaskData.IsInstallCompleted = true; //已安装完成
+            m_Download.TaskMag.SaveTaskList(Utils.GetStartPath() + "/DwonloadTaskList.config");
             Thread.Sleep(5);
             StateTips();
         }
@@ -207,7 +208,7 @@ namespace _torneVik.GameBox.UI {
                 Process p = new Process();
                 //多个空格和英文双引号会导致启动失败
                 p.StartInfo.FileName = Utils.FormatLocalPath(downFilePath);
-                p.StartInfo.WorkingDirectory = Utils.GetFilePath(workingPath);
+                p.StartInfo.WorkingDirectory = Utils.FormatLocalPath(Utils.GetFilePath(workingPath));
                 p.StartInfo.UseShellExecute = true;
                 p.StartInfo.RedirectStandardInput = false;
                 p.StartInfo.RedirectStandardOutput = false;

@@ -352,6 +352,7 @@ namespace _torneVik.GameBox.UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+                notifyIcon1.Dispose(); //Mono的NotifyIcon不加入components：在此释放，否则它在退出后的终结器中出错
             }
             base.Dispose(disposing);
         }

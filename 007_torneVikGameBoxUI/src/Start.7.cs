@@ -3,6 +3,7 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using _torneVik.GameBox.Common;
+using _torneVik.GameBox.Control;
 using _torneVik.GameBox.Data.DAO;
 using _torneVik.GameBox.Data.Entity;
 using _torneVik.GameBox.Down;
@@ -61,6 +62,11 @@ namespace _torneVik.GameBox.UI
         private string upPublishDate;
         private string upContent;
         private bool isCheckUpdateHomePage;
+
+        /// <summary>
+        /// 外链参数，如桌面快捷方式的 mode=player&amp;gameid=N
+        /// </summary>
+        public string StartArgument;
         #endregion
 
         public Start()
@@ -90,7 +96,22 @@ namespace _torneVik.GameBox.UI
             MakeLocalGame();
             OpenFav();
             OpenPlayedGame(1, 1);
+            //上次保存的单机下载任务，未完成的接着下载
+            DownloadTaskAdd(m_Download.TaskMag.LoadTaskList(Utils.GetStartPath() + "/DwonloadTaskList.config"));
             OpenHomeCenter();
+            rptwebBrowser_Right.Url = new Uri(Utils.GetStartPath() + "/html/Home/right/index.html");
+            OpenStartArgument();
+        }
+
+        /// <summary>
+        /// 首页打开后，打开外链参数的页面
+        /// </summary>
+        private void OpenStartArgument()
+        {
+            if (StartArgument == null) return;
+            ControlModel model = new ControlModel();
+            model.HomeCenterWebBrowser = rptwebBrowser_Center;
+            PlayerManage.OpenUrlWorks(StartArgument, model);
         }
     }
 }

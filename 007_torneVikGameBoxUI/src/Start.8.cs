@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using _torneVik.GameBox.Common;
@@ -45,8 +44,14 @@ namespace _torneVik.GameBox.UI
             OpenPlayerPage(isOpenControl, isOpenRight, isOpenStateTools);
             localSwfPath = swfPath;
             ShowPlayer();
+            AddPlayedFlash(swfPath, classID, className, gameID, gameName, smallPic, gameTag);
+        }
 
-            //记录玩过的游戏
+        /// <summary>
+        /// 记录玩过的小游戏
+        /// </summary>
+        private void AddPlayedFlash(string swfPath, int classID, string className, int gameID, string gameName, string smallPic, string gameTag)
+        {
             if (gameID != 0)
             {
                 PlayedGameInfo model = new PlayedGameInfo();
@@ -76,7 +81,7 @@ namespace _torneVik.GameBox.UI
         }
 
         /// <summary>
-        /// 下载小游戏(显示载入页面，在后台线程中下载，完成后播放并保存到本地游戏)
+        /// 下载小游戏(显示载入页面，在界面线程中下载：httpDownFlash更新进度并调用Application.DoEvents，完成后播放并保存到本地游戏)
         /// </summary>
         public void StartDownloadFlash(int gameID, string gameName, int classID, string className, string gameUrl, string smallPic,
             bool isOpenControl, bool isOpenRight, bool isOpenStateTools, bool flag4, bool flag5, bool flag6, bool flag7)
@@ -102,9 +107,7 @@ namespace _torneVik.GameBox.UI
             rptWebPlayer.DocumentText = Loading.PlayerLoading();
             rptFlashLoading_panel.Visible = true;
 
-            Thread th = new Thread(new ThreadStart(StartPlayerDownload));
-            th.IsBackground = true;
-            th.Start();
+            BeginInvoke(new SetVisibleDelegate(StartPlayerDownload));
         }
 
         private void OpenPlayerPage(bool isOpenControl, bool isOpenRight, bool isOpenStateTools)

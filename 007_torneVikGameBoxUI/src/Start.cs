@@ -147,6 +147,7 @@ namespace _torneVik.GameBox.UI
             classModel.GameType = gameType;
             classModel.GameNum = 1;
             new LocalGamesClassDAO().Add(classModel);
+            AddPlayedFlash(fileName, gameClassID, gameClassName, gameID, gameName, gamePicLocalPath, string.Empty);
 
             //提示下载完成啦
             if (SystemConfig.GetInfo().EndDownloadTips)
@@ -267,6 +268,7 @@ namespace _torneVik.GameBox.UI
             rightMenuParameter.GameID = gameID;
             rightMenuParameter.GameName = gameName;
             rightMenuParameter.ClassID = classID;
+            rightMenuParameter.ClassName = string.Empty;
             rightMenuParameter.GamePath = gameUrl;
             rightMenuParameter.SmallPic = smallPic;
             rightMenuParameter.GameType = gameType;
@@ -437,6 +439,7 @@ namespace _torneVik.GameBox.UI
             rightMenuParameter.GameID = gameID;
             rightMenuParameter.GameName = gameName;
             rightMenuParameter.ClassID = classID;
+            rightMenuParameter.ClassName = string.Empty;
             rightMenuParameter.GamePath = gameUrl;
             rightMenuParameter.SmallPic = smallPic;
             rightMenuParameter.GameType = gameType;

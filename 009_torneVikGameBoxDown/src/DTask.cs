@@ -226,21 +226,27 @@ namespace _torneVik.GameBox.Down
             using (FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 foreach (DPart p in parts)
-                {
-                    Crc32 crc = new Crc32();
-                    fs.Position = p.From;
-                    long left = p.Received;
-                    while (left > 0)
-                    {
-                        int n = fs.Read(buffer, 0, (int)Math.Min(buffer.Length, left));
-                        if (n <= 0) return false;
-                        crc.Append(new ReadOnlySpan<byte>(buffer, 0, n));
-                        left -= n;
-                    }
-                    if (crc.GetCurrentHashAsUInt32() != p.Crc.GetCurrentHashAsUInt32()) return false;
-                }
+                    if (FileCrc(fs, p, buffer).GetCurrentHashAsUInt32() != p.Crc.GetCurrentHashAsUInt32()) return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// 文件中分块已接收部分的CRC32
+        /// </summary>
+        private static Crc32 FileCrc(FileStream fs, DPart p, byte[] buffer)
+        {
+            Crc32 crc = new Crc32();
+            fs.Position = p.From;
+            long left = p.Received;
+            while (left > 0)
+            {
+                int n = fs.Read(buffer, 0, (int)Math.Min(buffer.Length, left));
+                if (n <= 0) break;
+                crc.Append(new ReadOnlySpan<byte>(buffer, 0, n));
+                left -= n;
+            }
+            return crc;
         }
 
         /// <summary>
@@ -251,6 +257,29 @@ namespace _torneVik.GameBox.Down
             if (parts == null) return;
             using (FileStream fs = new FileStream(FileName + ".cfg", FileMode.Create))
                 new XmlSerializer(typeof(DPart[])).Serialize(fs, parts);
+        }
+
+        /// <summary>
+        /// 读回WriteToFile保存的分块进度(接收时的CRC32按文件中已接收的数据计算)；已安装的任务为已完成
+        /// </summary>
+        internal void ReadFromFile()
+        {
+            if (TaskData.IsInstallCompleted)
+            {
+                parts = new DPart[] { new DPart() { To = Size - 1, Received = Size } };
+                TaskState = DTaskState.Completed;
+                return;
+            }
+            if (!File.Exists(FileName + ".cfg") || !File.Exists(FileName)) return;
+            DPart[] ps;
+            using (FileStream fs = new FileStream(FileName + ".cfg", FileMode.Open))
+                ps = (DPart[])new XmlSerializer(typeof(DPart[])).Deserialize(fs);
+            byte[] buffer = new byte[65536];
+            using (FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                foreach (DPart p in ps) p.Crc = FileCrc(fs, p, buffer);
+            TaskData.FileSize = ps[ps.Length - 1].To + 1;
+            parts = ps;
+            TaskState = DTaskState.Stop;
         }
     }
 }

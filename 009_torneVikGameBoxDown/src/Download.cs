@@ -44,12 +44,18 @@ namespace _torneVik.GameBox.Down
 
         #region 任务操作
         /// <summary>
-        /// 添加任务(等待StartTask)
+        /// 添加任务(等待StartTask)，有保存的进度时接着它
         /// </summary>
         public void AddDownloadTask(DTaskData taskData)
         {
             if (taskData.Num == 0) taskData.Num = threadNum;
-            lock (TaskMag) TaskMag.TaskList.Add(new DTask(TaskMag, taskData));
+            DTask task = new DTask(TaskMag, taskData);
+            task.ReadFromFile();
+            lock (TaskMag)
+            {
+                TaskMag.TaskList.Add(task);
+                if (task.TaskState == DTaskState.Completed) TaskMag.TaskListControl.CompletedTaskList.Add(task);
+            }
         }
 
         /// <summary>

@@ -68,6 +68,16 @@ namespace _torneVik.GameBox.Down
         }
 
         /// <summary>
+        /// 读取保存的任务列表，没有时为空
+        /// </summary>
+        public DTaskData[] LoadTaskList(string path)
+        {
+            if (!File.Exists(path)) return new DTaskData[0];
+            using (FileStream fs = new FileStream(path, FileMode.Open))
+                return ((List<DTaskData>)new XmlSerializer(typeof(List<DTaskData>)).Deserialize(fs)).ToArray();
+        }
+
+        /// <summary>
         /// 保存各未完成任务的下载进度(退出时)
         /// </summary>
         public void WriteToFiles()

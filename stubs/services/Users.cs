@@ -26,7 +26,7 @@ namespace _torneVik.GameBox.UI.Com.Interface.Users
     {
         public int Type;
         /// <summary>
-        /// 服务器上该用户的全部记录
+        /// 服务器上该用户而客户端没有的记录（客户端逐条加入本地）
         /// </summary>
         public DataSet DS;
         /// <summary>
@@ -75,7 +75,7 @@ namespace _torneVik.GameBox.UI.Com.Interface.Users
         #region 同步
 
         /// <summary>
-        /// 同步收藏：保存客户端的收藏（GameID），返回该用户在服务器上的全部收藏
+        /// 同步收藏：保存客户端的收藏（GameID），返回客户端没有的收藏
         /// </summary>
         public SynResult SynFlashGameFav(int userID, string userName, string password, string key, DataSet localFav)
         {
@@ -83,7 +83,7 @@ namespace _torneVik.GameBox.UI.Com.Interface.Users
         }
 
         /// <summary>
-        /// 同步玩过的游戏：保存客户端的记录（GameID、PlayNum、LastTime），返回该用户在服务器上的全部记录
+        /// 同步玩过的游戏：保存客户端的记录（GameID、PlayNum、LastTime），返回客户端没有的记录（客户端再加入已有的游戏算作再玩一次）
         /// </summary>
         public SynResult SynFlashGamePlayed(int userID, string userName, string password, string key, DataSet localPlayed)
         {
@@ -112,9 +112,11 @@ namespace _torneVik.GameBox.UI.Com.Interface.Users
             // Fav.txt：UserID、GameID、CreateTime；Played.txt：UserID、GameID、PlayeNum、LastPlayeTime
             bool played = file == "Played.txt";
             List<string[]> records = ServiceData.Rows(file);
+            List<string> localIDs = new List<string>();
             foreach (DataRow dr in local.Tables[0].Rows)
             {
                 string gameID = dr["GameID"].ToString();
+                localIDs.Add(gameID);
                 string[] record = played
                     ? new string[] { uid, gameID, dr["PlayNum"].ToString(), Convert.ToDateTime(dr["LastTime"]).ToString(TimeFormat, CultureInfo.InvariantCulture) }
                     : new string[] { uid, gameID, DateTime.Now.ToString(TimeFormat, CultureInfo.InvariantCulture) };
@@ -150,7 +152,7 @@ namespace _torneVik.GameBox.UI.Com.Interface.Users
             List<string[]> games = ServiceData.Rows("Games.txt");
             foreach (string[] r in records)
             {
-                if (r[0] != uid) continue;
+                if (r[0] != uid || localIDs.Contains(r[1])) continue;
                 string[] g = games.Find(delegate(string[] x) { return x[0] == r[1]; });
                 if (g == null) continue;
                 DataRow row = dt.NewRow();

@@ -135,6 +135,16 @@ namespace _torneVik.GameBox.Tests
             d.Stop(task);
             Assert.Equal(DTaskState.Stop, task.TaskState);
 
+            // as the program's exit saves the list and the parts, and its next start loads them back
+            string list = Path.Combine(dir, "list.config");
+            d.TaskMag.SaveTaskList(list);
+            d.TaskMag.WriteToFiles();
+            d = new Download(3, 4);
+            foreach (DTaskData taskData in d.TaskMag.LoadTaskList(list)) d.AddDownloadTask(taskData);
+            task = d.TaskMag.SearchGameID(2);
+            Assert.Equal(DTaskState.Stop, task.TaskState);
+            Assert.Equal(data.Length / 2, task.DownloadSize);
+
             gate.Set();
             lock (ranges) ranges.Clear();
             d.Start(task);
@@ -148,6 +158,15 @@ namespace _torneVik.GameBox.Tests
             WaitFor(() => task.TaskState == DTaskState.Completed);
             Assert.Equal(data.Length, Requested());
             Assert.Equal(data, File.ReadAllBytes(task.FileName));
+
+            // an installed task comes back completed
+            task.TaskData.IsInstallCompleted = true;
+            d.TaskMag.SaveTaskList(list);
+            d = new Download(3, 4);
+            foreach (DTaskData taskData in d.TaskMag.LoadTaskList(list)) d.AddDownloadTask(taskData);
+            Assert.Equal(DTaskState.Completed, d.TaskMag.TaskList[0].TaskState);
+            Assert.Equal(data.Length, d.TaskMag.TaskList[0].DownloadSize);
+            Assert.Single(d.TaskMag.TaskListControl.CompletedTaskList);
         }
 
         [Fact]

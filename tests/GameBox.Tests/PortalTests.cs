@@ -11,6 +11,7 @@ using _torneVik.GameBox.Common;
 using _torneVik.GameBox.Config;
 using _torneVik.GameBox.Data.DAO;
 using _torneVik.GameBox.Data.Entity;
+using _torneVik.GameBox.Down;
 using _torneVik.GameBox.UI;
 using _torneVik.GameBox.UI.Com.Interface.Users;
 using Xunit;
@@ -134,7 +135,7 @@ namespace _torneVik.GameBox.Tests
                 File.WriteAllText(files[0], "#UserID\tGameID\tCreateTime\n1\t101\t2024-05-01 20:00:00\n");
                 File.WriteAllText(files[1], "#UserID\tGameID\tPlayeNum\tLastPlayeTime\n1\t102\t3\t2024-05-02 21:30:00\n");
                 fav.Delete(101);
-                played.Delete(102, 0);
+                played.Delete(102, 1);
                 fav.Add(new FavInfo { GameID = 987101, GameName = "本地收藏" });
 
                 using (UserLogin ul = Login())
@@ -152,18 +153,23 @@ namespace _torneVik.GameBox.Tests
                     // no window handle: the closing message box can't open, the records are kept before it
                     Call(start, "SynUserFav");
                     Call(start, "SynPlayed");
+                    Assert.Equal("打靶练习", played.GetModel(102).GameName);
+                    // on the flash played page
+                    Assert.Single(played.GetList("GameType = 1 and GameID = 102").Rows);
+                    Assert.Equal(3, played.GetModel(102).PlayNum);
+                    // nothing new: no count changes
+                    Call(start, "SynPlayed");
+                    Assert.Equal(3, played.GetModel(102).PlayNum);
                 }
 
                 Assert.Contains("1\t987101\t", File.ReadAllText(files[0]));
                 Assert.True(fav.Exists(101, 1));
-                Assert.True(played.Exists(102));
-                Assert.Equal("打靶练习", played.GetModel(102).GameName);
             }
             finally
             {
                 fav.Delete(987101);
                 fav.Delete(101);
-                played.Delete(102, 0);
+                played.Delete(102, 1);
                 for (int i = 0; i < files.Length; i++)
                     File.WriteAllBytes(files[i], saved[i]);
             }
@@ -181,6 +187,7 @@ namespace _torneVik.GameBox.Tests
                 {
                     Call(start, "CkechUpdate");
                     Assert.Equal("http://down.playsite.example/setup/GameBoxSetup_2.2.2.exe", Field(start, "updateSetupUrl"));
+                    Assert.Equal("2024-01-01", Field(start, "upPublishDate"));
                 }
             }
             finally
@@ -243,11 +250,15 @@ namespace _torneVik.GameBox.Tests
                     LocalGamesInfo game = local.GetModel(101, 1);
                     Assert.True(File.Exists(game.GamePicLocalPath));
                     Assert.Equal(Utils.FormatLocalPath(game.GameLocalPath), Utils.FormatLocalPath(((AxShockwaveFlashObjects.AxShockwaveFlash)Field(start, "axShockwaveFlash1")).Movie));
+                    // the first play is recorded as a flash game played
+                    DataTable played = new PlayedGameDAO().GetList("GameType = 1 and GameID = 101");
+                    Assert.Equal(game.GameLocalPath, played.Rows[0]["GameUrl"]);
                 }
             }
             finally
             {
                 local.Delete(1, 101, 3);
+                new PlayedGameDAO().Delete(101, 1);
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
         }
@@ -263,14 +274,23 @@ namespace _torneVik.GameBox.Tests
                 {
                     IntPtr handle = start.Handle;
                     start.PCGameDownload(201, "小小冒险", "http://down.playsite.example/pc/201.zip", "http://img.playsite.example/pic/201.gif");
-                    Assert.True(WaitFor(() => local.Exists(2, 201)));
+                    Assert.True(WaitFor(() => local.Exists(2, 201) && ((Download)Field(start, "m_Download")).TaskMag.SearchGameID(201).TaskData.IsInstallCompleted));
                     string exe = (string)Call(start, "GetPCRunPath", 201, local.GetModel(201, 2).GameLocalPath);
                     Assert.Equal("game.exe", Path.GetFileName(Utils.FormatLocalPath(exe)));
                     Assert.True(File.Exists(exe));
                 }
+                // the next start lists the installed task as completed
+                StartTests.ShowStart(next =>
+                {
+                    DTask task = ((Download)Field(next, "m_Download")).TaskMag.SearchGameID(201);
+                    Assert.Equal(DTaskState.Completed, task.TaskState);
+                    Assert.Single(((DataTable)Field(next, "m_TaskTable")).Rows);
+                    Assert.Equal("共[1]个下载任务，已完成[1]个", ((ToolStripLabel)Field(next, "rptdown_TaskCount")).Text);
+                });
             }
             finally
             {
+                File.Delete(Utils.GetStartPath() + "/DwonloadTaskList.config");
                 local.Delete(2, 201, 0);
                 File.Delete(zip);
                 if (Directory.Exists(zip.Replace(".zip", ""))) Directory.Delete(zip.Replace(".zip", ""), true);

@@ -28,7 +28,7 @@ namespace _torneVik.GameBox.Tests
         /// today's home page already there, so no box asks anything. Waits until the start-up has written
         /// the local, favourites and played pages.
         /// </summary>
-        static void ShowStart(Action<Start> job)
+        internal static void ShowStart(Action<Start> job)
         {
             string update = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "services-data", "Update.txt");
             string zip = Utils.GetStartPath() + "/html/home/ServerHome/Home_" + DateTime.Now.ToString("yyyyMMdd") + ".zip";
@@ -62,16 +62,19 @@ namespace _torneVik.GameBox.Tests
         [Fact]
         public void Startup_ShowsWindowAndTrayIcon_AndWritesLocalFavouriteAndPlayedPages()
         {
+            NotifyIcon tray = null;
             ShowStart(start =>
             {
                 Assert.True(start.Visible);
-                NotifyIcon tray = Field<NotifyIcon>(start, "notifyIcon1");
+                tray = Field<NotifyIcon>(start, "notifyIcon1");
                 Assert.True(tray.Visible);
                 Assert.NotNull(tray.Icon);
                 foreach (string page in Pages)
                     Assert.True(File.Exists(Utils.GetStartPath() + page), page);
                 Assert.Contains("所在本地游戏共", File.ReadAllText(Utils.GetStartPath() + Pages[0], System.Text.Encoding.GetEncoding("gb2312")));
             });
+            // released with the window: its finaliser fails once the program has ended
+            Assert.Null(tray.Icon);
         }
 
         [Fact]
