@@ -84,7 +84,7 @@ namespace _torneVik.GameBox.Data.DAO
 		/// </summary>
 		public void Update(_torneVik.GameBox.Data.Entity.LocalGamesClassInfo model)
 		{
-			// Every column, the key included, is written from the model.
+			// Every column is written from the model; the row is the one with the model's ClassID.
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update LocalGamesClass set ");
 			strSql.Append("ClassID=@ClassID,");
@@ -96,12 +96,10 @@ namespace _torneVik.GameBox.Data.DAO
 			strSql.Append("CreateTime=@CreateTime,");
 			strSql.Append("OrderID=@OrderID,");
 			strSql.Append("GameType=@GameType");
-			// The WHERE clause reuses the same parameter names as the SET list. OLE DB binds by
-			// position, so these nine placeholders take values only if the array holds eighteen
-			// entries. With nine entries the statement cannot be bound as written, and the order
-			// of the two lists must be kept in mind before changing either one.
-			strSql.Append(" where ClassID=@ClassID and ClassName=@ClassName and ParentID=@ParentID and ClassDeep=@ClassDeep and ClassPath=@ClassPath and GameNum=@GameNum and CreateTime=@CreateTime and OrderID=@OrderID and GameType=@GameType ");
-			// These nine entries line up one for one with the nine SET placeholders.
+			// ClassID alone identifies a category, as in Exists. OLE DB binds by position, so the
+			// WHERE placeholder takes the tenth entry.
+			strSql.Append(" where ClassID=@ClassID ");
+			// The first nine entries line up one for one with the nine SET placeholders.
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@ClassID", OleDbType.Integer,4),
 					new OleDbParameter("@ClassName", OleDbType.VarChar,50),
@@ -111,7 +109,8 @@ namespace _torneVik.GameBox.Data.DAO
 					new OleDbParameter("@GameNum", OleDbType.Integer,4),
 					new OleDbParameter("@CreateTime", OleDbType.Date),
 					new OleDbParameter("@OrderID", OleDbType.Integer,4),
-					new OleDbParameter("@GameType", OleDbType.Integer,4)};
+					new OleDbParameter("@GameType", OleDbType.Integer,4),
+					new OleDbParameter("@ClassID", OleDbType.Integer,4)};
 			parameters[0].Value = model.ClassID;
 			parameters[1].Value = model.ClassName;
 			parameters[2].Value = model.ParentID;
@@ -121,6 +120,7 @@ namespace _torneVik.GameBox.Data.DAO
 			parameters[6].Value = model.CreateTime;
 			parameters[7].Value = model.OrderID;
 			parameters[8].Value = model.GameType;
+			parameters[9].Value = model.ClassID;
 
             OleDbHelpers.ExecuteNonQuery(strSql.ToString(), parameters);
 		}
@@ -145,7 +145,7 @@ namespace _torneVik.GameBox.Data.DAO
 					new OleDbParameter("@ClassName", OleDbType.VarChar,50),
 					new OleDbParameter("@ParentID", OleDbType.Integer,4),
 					new OleDbParameter("@ClassDeep", OleDbType.Integer,4),
-					new OleDbParameter("@ClassPath", OleDbType.VarChar,50),
+					new OleDbParameter("@ClassPath", OleDbType.VarChar,200),
 					new OleDbParameter("@GameNum", OleDbType.Integer,4),
 					new OleDbParameter("@CreateTime", OleDbType.Date),
 					new OleDbParameter("@OrderID", OleDbType.Integer,4),

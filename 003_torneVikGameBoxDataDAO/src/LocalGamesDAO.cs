@@ -190,6 +190,7 @@ namespace _torneVik.GameBox.Data.DAO
 				model.Explain=dr["Explain"].ToString();
 				model.GameLocalPath=dr["GameLocalPath"].ToString();
 				model.GamePicLocalPath=dr["GamePicLocalPath"].ToString();
+				model.GameSize=ConType.ToInt32(dr["GameSize"]);
 			}
 			else
 			{

@@ -17,16 +17,17 @@ namespace _torneVik.GameBox.Data.DAO
 		/// <summary>
 		/// 是否存在该记录
 		/// </summary>
-		public bool Exists(int GameID)
+		public bool Exists(int GameID, int GameType)
 		{
-			// This checks GameID only, while UpdatePlayerNum and Delete match on GameID and
-			// GameType.
+			// This matches on GameID and GameType, as UpdatePlayerNum and Delete do.
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from PlayedGame");
-			strSql.Append(" where GameID=@GameID ");
+			strSql.Append(" where GameID=@GameID and GameType=@GameType ");
 			OleDbParameter[] parameters = {
-					new OleDbParameter("@GameID", OleDbType.Integer,4)			};
+					new OleDbParameter("@GameID", OleDbType.Integer,4),
+					new OleDbParameter("@GameType", OleDbType.Integer,4)			};
 			parameters[0].Value = GameID;
+			parameters[1].Value = GameType;
 
 			return OleDbHelpers.Exists(strSql.ToString(),parameters);
 		}
@@ -39,10 +40,8 @@ namespace _torneVik.GameBox.Data.DAO
 		{
             // A game that has been played before gets its count increased and its LastTime set to
             // now, instead of a second row being added.
-            if (Exists(model.GameID))
+            if (Exists(model.GameID, model.GameType))
             {
-                // If the existing row's GameType differs from model.GameType, this update matches
-                // no row, and the game's count stays unchanged.
                 UpdatePlayerNum(model.GameID, model.GameType);
                 return;
             }
@@ -141,8 +140,10 @@ namespace _torneVik.GameBox.Data.DAO
 				model.GameID=ConType.ToInt32(dr["GameID"]);
 				model.GameName=Common.ConType.ToStr(dr["GameName"]);
 				model.GamePicUrl=dr["GamePicUrl"].ToString();
+				model.GameUrl=dr["GameUrl"].ToString();
 				model.LastTime=ConType.ToDateTime(dr["LastTime"]);
                 model.PlayNum = ConType.ToInt32(dr["PlayNum"]);
+				model.GameType=ConType.ToInt32(dr["GameType"]);
 			}
 			else
 			{

@@ -364,6 +364,7 @@ function GetDocument(obj)
         /// 5.@GameUrl@
         /// 6.@GamePicUrl@
         /// 7.@GameNameCut2@
+        /// 8.@CTime@
         /// </summary>
         public static string PCContent()
         {
@@ -377,7 +378,7 @@ function GetDocument(obj)
     <td align=""left"" valign=""top"" class=""putong"">分类：<span class=""red"">@GameClassName@</span></td>
   </tr>
   <tr>
-    <td align=""left"" valign=""top""><a href=""#"">2010-07-16</span></a></td>
+    <td align=""left"" valign=""top""><a href=""#"">@CTime@</span></a></td>
   </tr>
   <tr>
     <td align=""left"" valign=""middle"">

@@ -46,6 +46,8 @@ namespace _torneVik.GameBox.Tests
                 classes.Add(new LocalGamesClassInfo { ClassID = 5, ClassName = "c", GameType = 1, GameNum = 1 });
             }
             Assert.Equal("2", classes.GetList("ClassID = 5").Rows[0]["GameNum"].ToString());
+            classes.Update(new LocalGamesClassInfo { ClassID = 5, ClassName = "d", GameType = 1, GameNum = 2 });
+            Assert.Equal("d", classes.GetList("ClassID = 5").Rows[0]["ClassName"].ToString());
 
             games.Add(new LocalGamesInfo { GameID = 1, GameType = 1, GameClassID = 5, DownloadTime = DateTime.Now.AddDays(-3) });
             Assert.Equal(2, games.GetList("GameType = 1").Rows.Count);
@@ -55,8 +57,9 @@ namespace _torneVik.GameBox.Tests
             Assert.Null(games.GetModel(1, 1));
             Assert.Equal("1", classes.GetList("ClassID = 5").Rows[0]["GameNum"].ToString());
 
-            games.Add(new LocalGamesInfo { GameID = 9, GameType = 2 });
+            games.Add(new LocalGamesInfo { GameID = 9, GameType = 2, GameSize = 1234 });
             Assert.True(games.Exists(2, 9));
+            Assert.Equal(1234, games.GetModel(9, 2).GameSize);
             Assert.False(games.Exists(1, 9));
         }
 
@@ -69,11 +72,13 @@ namespace _torneVik.GameBox.Tests
             {
                 PlayedGameDAO dao = new PlayedGameDAO();
                 dao.Add(new PlayedGameInfo { GameID = 1, GameType = 1, LastTime = DateTime.Now.AddDays(-10) });
-                dao.Add(new PlayedGameInfo { GameID = 2, GameType = 1, LastTime = DateTime.Now.AddDays(-10) });
+                dao.Add(new PlayedGameInfo { GameID = 2, GameType = 1, GameUrl = "u", LastTime = DateTime.Now.AddDays(-10) });
                 dao.Add(new PlayedGameInfo { GameID = 2, GameType = 1 });
                 PlayedGameInfo again = dao.GetModel(2);
                 Assert.Equal(2, again.PlayNum);
                 Assert.True(again.LastTime > DateTime.Now.AddMinutes(-1));
+                Assert.Equal("u", again.GameUrl);
+                Assert.Equal(1, again.GameType);
 
                 // as OpenPlayedGameStart writes it
                 string weekAgo = "#" + DateTime.Now.AddDays(-7) + "#";
