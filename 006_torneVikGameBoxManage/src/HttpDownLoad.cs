@@ -24,7 +24,7 @@ namespace _torneVik.GameBox.Manage
 
         private long fileLength; //需要下载的文件长度
         private long downLength;//已经下载文件长度
-        public static bool stopDown;// 停止标志
+        public bool stopDown;// 停止标志
         #region 构造函数
         public HttpDownLoad()
         {
@@ -87,16 +87,16 @@ namespace _torneVik.GameBox.Manage
             string netGameSize = Utils.FormatBytesStr(fileLength);
             if (fileLength > 0)
             {
-                if (File.Exists(fileName))
+                if (File.Exists(fileName) && new FileInfo(fileName).Length <= fileLength)//比服务器上的文件大(文件已更换)则重新下载
                 {
                     fs = File.OpenWrite(fileName);
                     startPosition = downLength = fs.Length;
                     progressBar.Value = (int)(downLength * 100 / fileLength);
                     if (downLength == fileLength)
                     {
-                        SaveData(fileName, progressBar, lable, gamesizeLable, speedLable, notifyicon, gameID, gameName, gameClassID, gameClassName, gameExplain, gameMethods, gameTag, gameType, gameUrl, gamePicUrl, gameSize);
                         fs.Close();
                         fs.Dispose();
+                        SaveData(fileName, progressBar, lable, gamesizeLable, speedLable, notifyicon, gameID, gameName, gameClassID, gameClassName, gameExplain, gameMethods, gameTag, gameType, gameUrl, gamePicUrl, gameSize);
                         return;
                     }
                     fs.Seek(startPosition, SeekOrigin.Current);
@@ -161,6 +161,9 @@ namespace _torneVik.GameBox.Manage
                         ns.Close();
                         ns.Dispose();
                     }
+                    lable.Text = "下载出错";
+                    LogManage Log = new LogManage();
+                    Log.writeLog(e, Utils.GetStartPath()+"\\Log");
                 }
             }
         }
@@ -254,16 +257,16 @@ namespace _torneVik.GameBox.Manage
             string netGameSize = Utils.FormatBytesStr(fileLength);
             if (fileLength > 0)
             {
-                if (File.Exists(fileName))
+                if (File.Exists(fileName) && new FileInfo(fileName).Length <= fileLength)//比服务器上的文件大(文件已更换)则重新下载
                 {
                     fs = File.OpenWrite(fileName);
                     startPosition = downLength = fs.Length;
                     progressBar.Value = (int)(downLength * 100 / fileLength);
                     if (downLength == fileLength)
                     {
-                        SaveFlashData(fileName, progressBar, notifyicon, gameID, gameName, gameClassID, gameClassName, gameType, url, gamePicUrl);
                         fs.Close();
                         fs.Dispose();
+                        SaveFlashData(fileName, progressBar, notifyicon, gameID, gameName, gameClassID, gameClassName, gameType, url, gamePicUrl);
                         return;
                     }
                     fs.Seek(startPosition, SeekOrigin.Current);
@@ -320,6 +323,9 @@ namespace _torneVik.GameBox.Manage
                         ns.Close();
                         ns.Dispose();
                     }
+                    percentage.Text = "下载出错";
+                    LogManage Log = new LogManage();
+                    Log.writeLog(e, Utils.GetStartPath()+"\\Log");
                 }
             }
         }
@@ -382,7 +388,7 @@ namespace _torneVik.GameBox.Manage
             fileLength = getDownLength(url);
             if (fileLength > 0)
             {
-                if (File.Exists(fileName))
+                if (File.Exists(fileName) && new FileInfo(fileName).Length <= fileLength)//比服务器上的文件大(文件已更换)则重新下载
                 {
                     //文件已存在，进行续传
                     fs = File.OpenWrite(fileName);
@@ -427,7 +433,7 @@ namespace _torneVik.GameBox.Manage
                         lable.Text = progressBar.Value.ToString() + "%";
                         //下载速度
                         TimeSpan dTime1 = DateTime.Now.TimeOfDay.Subtract(dTime);
-                        speed = downLength / dTime1.TotalMilliseconds; //计算平均速度 ? k/xx秒 = KB／S
+                        speed = (downLength - startPosition) / dTime1.TotalMilliseconds; //计算平均速度 ? k/xx秒 = KB／S
                         speedLable.Text = "已下载：" + Utils.FormatBytesStr(downLength) + "    " + Math.Round(speed) + " KB/秒";
                         Application.DoEvents();
                     }
@@ -435,6 +441,12 @@ namespace _torneVik.GameBox.Manage
                     fs.Dispose();
                     ns.Close();
                     ns.Dispose();
+                    //已停止：不安装未下载完整的文件
+                    if (stopDown)
+                    {
+                        lable.Text = "已停止";
+                        return result;
+                    }
                     //下载完成
                     speedLable.Text = "下载完成，开始安装......";
                     MessageBox.Show("程序需要暂时关闭来完成安装！\r\n\r\n安装完成后会自动启动！", "更新确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -462,6 +474,9 @@ namespace _torneVik.GameBox.Manage
                         ns.Close();
                         ns.Dispose();
                     }
+                    lable.Text = "下载出错";
+                    LogManage Log = new LogManage();
+                    Log.writeLog(e, Utils.GetStartPath()+"\\Log");
                 }
             }
             return result;

@@ -12,6 +12,7 @@ using _torneVik.GameBox.Config;
 using _torneVik.GameBox.Data.DAO;
 using _torneVik.GameBox.Data.Entity;
 using _torneVik.GameBox.Down;
+using _torneVik.GameBox.Manage;
 using _torneVik.GameBox.UI;
 using _torneVik.GameBox.UI.Com.Interface.Users;
 using Xunit;
@@ -197,6 +198,33 @@ namespace _torneVik.GameBox.Tests
         }
 
         [Fact]
+        public void UpdateDownload_Stopped_ReturnsNoInstallerAndInstallsNothing()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "setup-" + Guid.NewGuid().ToString("N") + ".exe");
+            Label state = new Label();
+            HttpDownLoad down = new HttpDownLoad();
+            down.stopDown = true;
+            // an install asks in a box first: close it, so that the test fails instead of waiting
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200, Enabled = true })
+            {
+                timer.Tick += delegate
+                {
+                    for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                        if (Application.OpenForms[i].Text == "更新确认") Application.OpenForms[i].Close();
+                };
+                try
+                {
+                    Assert.Equal(string.Empty, down.httpDownFile("http://down.playsite.example/setup/GameBoxSetup_2.3.0.exe", file, new ProgressBar(), state, new Label()));
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            }
+            Assert.Equal("已停止", state.Text);
+        }
+
+        [Fact]
         public void DailyHomePage_IsDownloadedAndUnpackedIntoHtmlHome()
         {
             string zip = Utils.GetStartPath() + "/html/home/ServerHome/Home_" + DateTime.Now.ToString("yyyyMMdd") + ".zip";
@@ -260,6 +288,64 @@ namespace _torneVik.GameBox.Tests
                 local.Delete(1, 101, 3);
                 new PlayedGameDAO().Delete(101, 1);
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// Downloads a game into the file with HttpDownLoad and gives its state label's text.
+        /// </summary>
+        static string DownGame(string url, string fileName, int gameID, int gameClassID, int gameType, string gamePicUrl)
+        {
+            Label state = new Label();
+            using (NotifyIcon icon = new NotifyIcon())
+                new HttpDownLoad().httpDownFile(url, fileName, "测试游戏", new ProgressBar(), state, new Label(), new Label(), icon,
+                    gameID, gameClassID, "测试", "", "", "", gameType, url, gamePicUrl, 0);
+            return state.Text;
+        }
+
+        [Fact]
+        public void GameDownload_ZipAlreadyComplete_IsUnpacked_LargerLocalFile_IsDownloadedAgain()
+        {
+            LocalGamesDAO local = new LocalGamesDAO();
+            string folder = Path.Combine(Path.GetTempPath(), "down-" + Guid.NewGuid().ToString("N")) + "/";
+            string zip = "http://down.playsite.example/pc/201.zip", swf = "http://flash.playsite.example/swf/101.swf";
+            Directory.CreateDirectory(folder);
+            try
+            {
+                new WebClient().DownloadFile(zip, folder + "201.zip");
+                Assert.Equal("已完成", DownGame(zip, folder + "201.zip", 201, 0, 2, "http://img.playsite.example/pic/201.gif"));
+                Assert.True(File.Exists(folder + "Zip/game.exe"));
+                Assert.True(local.Exists(2, 201));
+                // the server's file changed to a smaller one
+                File.WriteAllBytes(folder + "101.swf", new byte[100]);
+                Assert.Equal("已完成", DownGame(swf, folder + "101.swf", 101, 3, 1, "http://img.playsite.example/pic/101.gif"));
+                Assert.Equal(30, new FileInfo(folder + "101.swf").Length);
+            }
+            finally
+            {
+                if (local.Exists(2, 201)) local.Delete(2, 201, 0);
+                if (local.Exists(1, 101)) local.Delete(1, 101, 3);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void GameDownload_PictureMissing_ShowsErrorAndLogsIt()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "down-" + Guid.NewGuid().ToString("N")) + "/";
+            DateTime now = DateTime.Now;
+            string log = Utils.GetStartPath() + "/Log/" + now.Year + "/" + now.Month + "/log" + now.Year + now.Month + now.Day + ".txt";
+            long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Assert.Equal("下载出错", DownGame("http://flash.playsite.example/swf/101.swf", folder + "101.swf", 101, 3, 1, "http://img.playsite.example/pic/missing.gif"));
+                Assert.True(new FileInfo(log).Length > logged);
+                Assert.False(new LocalGamesDAO().Exists(1, 101));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
 
