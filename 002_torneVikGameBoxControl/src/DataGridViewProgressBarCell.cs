@@ -78,7 +78,7 @@ namespace _torneVik.GameBox.Control
                 }
             }
             //矩形1输出会局
-            rect1.Offset(cellStyle.Padding.Right, cellStyle.Padding.Top);
+            rect1.Offset(cellStyle.Padding.Left, cellStyle.Padding.Top);
             rect1.Width -= cellStyle.Padding.Horizontal;
             rect1.Height -= cellStyle.Padding.Vertical;
             //画图

@@ -24,28 +24,31 @@ namespace _torneVik.GameBox.Control
             Rectangle rectOne = new Rectangle(0, 0, width, rowHeight);
             Rectangle rectTwo = new Rectangle(1, 1, width - 2, rowHeight);
             Rectangle rectThree = new Rectangle(2, 2, RowHeadersWidth - 3, rowHeight);
-            Pen p = new Pen(this.GridColor, 1);
-            Bitmap image = new Bitmap(width, rowHeight);//横条    
-            Graphics g = Graphics.FromImage(image);
-
-            g.DrawRectangle(p, rectOne);
-            g.FillRectangle(new SolidBrush(this.DefaultCellStyle.BackColor), rectTwo);
-            g.FillRectangle(new SolidBrush(this.RowHeadersDefaultCellStyle.BackColor), rectThree);
-            // Column lines start at the right edge of the row header and step by each column width
-            // in index order.
-            int pointX = RowHeadersWidth - 1;
-            for (int i = 0; i < ColumnCount; i++)
+            using (Pen p = new Pen(this.GridColor, 1))
+            using (Bitmap image = new Bitmap(width, rowHeight))//横条    
+            using (Graphics g = Graphics.FromImage(image))
+            using (SolidBrush cellBrush = new SolidBrush(this.DefaultCellStyle.BackColor))
+            using (SolidBrush headerBrush = new SolidBrush(this.RowHeadersDefaultCellStyle.BackColor))
             {
-                g.DrawLine(p, new Point(pointX, 0), new Point(pointX, rowHeight));
-                pointX = pointX + Columns[i].Width;
-            }
+                g.DrawRectangle(p, rectOne);
+                g.FillRectangle(cellBrush, rectTwo);
+                g.FillRectangle(headerBrush, rectThree);
+                // Column lines start at the right edge of the row header and step by each visible
+                // column's width in display order.
+                int pointX = RowHeadersWidth - 1;
+                for (DataGridViewColumn c = Columns.GetFirstColumn(DataGridViewElementStates.Visible); c != null; c = Columns.GetNextColumn(c, DataGridViewElementStates.Visible, DataGridViewElementStates.None))
+                {
+                    g.DrawLine(p, new Point(pointX, 0), new Point(pointX, rowHeight));
+                    pointX = pointX + c.Width;
+                }
 
-            // Counts whole empty rows that fit below the data; the loop draws one more to cover
-            // the remainder, e.g. (200 - 91) / 22 = 4, so 5 are drawn.
-            int count = (this.Height - rowsHeight) / rowHeight;//底部竖线条数   
-            for (int i = 0; i < count + 1; i++)
-            {
-                e.Graphics.DrawImage(image, 1, rowsHeight + i * rowHeight);
+                // Counts whole empty rows that fit below the data; the loop draws one more to cover
+                // the remainder, e.g. (200 - 91) / 22 = 4, so 5 are drawn.
+                int count = (this.Height - rowsHeight) / rowHeight;//底部竖线条数   
+                for (int i = 0; i < count + 1; i++)
+                {
+                    e.Graphics.DrawImage(image, 1, rowsHeight + i * rowHeight);
+                }
             }
         }
         //end

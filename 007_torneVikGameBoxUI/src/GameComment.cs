@@ -40,16 +40,24 @@ namespace _torneVik.GameBox.UI
         private void LoadCommentPage()
         {
             // Only game type 1 sends the name, MAC and user ID; every other type opens the portal
-            // page keyed by id alone.
+            // page keyed by id alone. The address is made here and set on the window's thread.
             if (gameType == 1)
             {
-                rptWebBrowser_Comment.Url = new Uri("http://comment.gamecomments.example/flashgame/BoxComment/Box-CommentList.aspx?GameID="
-                    + gameID + "&GameName=" + gameName + "&Mac=" + ComputerInfo.Hardware.GetMac() + "&UserID=" + UserConfig.GetInfo().UserID);
+                this.Invoke(new Action<Uri>(SetCommentUrl), new Uri("http://comment.gamecomments.example/flashgame/BoxComment/Box-CommentList.aspx?GameID="
+                    + gameID + "&GameName=" + Uri.EscapeDataString(gameName) + "&Mac=" + ComputerInfo.Hardware.GetMac() + "&UserID=" + UserConfig.GetInfo().UserID));
             }
             else
             {
-                rptWebBrowser_Comment.Url = new Uri("http://www.gameportal.example/comment/commentlist.aspx?gameid=" + gameID);
+                this.Invoke(new Action<Uri>(SetCommentUrl), new Uri("http://www.gameportal.example/comment/commentlist.aspx?gameid=" + gameID));
             }
+        }
+
+        /// <summary>
+        /// 在界面线程中设置评论页地址
+        /// </summary>
+        private void SetCommentUrl(Uri url)
+        {
+            rptWebBrowser_Comment.Url = url;
         }
 
         private void rptWebBrowser_Comment_NavigateError(object sender, _torneVik.GameBox.Control.WebBrowserNavigateErrorEventArgs e)

@@ -65,7 +65,7 @@ namespace _torneVik.GameBox.UI
                 // With name "X" and id 5 the title reads "游戏名称：X，ID：5".
                 info.ErrorTitle = "游戏名称：" + gameName + "，ID：" + gameID;
                 // The trimmed text is sent, the same value checked before sending.
-                info.ErrorMessage = rptErrorContent.Text.Trim();
+                info.ErrorMessage = (string)this.Invoke(new Func<string>(delegate { return rptErrorContent.Text.Trim(); }));
                 info.Mac = ComputerInfo.Hardware.GetMac();
                 info.Version = "2.2.2";
                 info.UserID = UserConfig.GetInfo().UserID;
@@ -73,17 +73,17 @@ namespace _torneVik.GameBox.UI
                 info.GameID = gameID;
                 info.GameName = gameName;
                 error.SaveError(info);
-                rptTips.Text = "发送成功！";
+                this.Invoke(new MethodInvoker(delegate { rptTips.Text = "发送成功！"; }));
 
                 MessageBox.Show("错误报告发送成功！\r\n\r\n成功的产品离不开广大用户的支持，您的支持是我们最大的前进动力，非常感谢您！"
                     , "成功", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.Close();
+                this.Invoke(new MethodInvoker(this.Close));
             }
             catch
             {
-                rptTips.Text = "发送失败，请重试！";
+                this.Invoke(new MethodInvoker(delegate { rptTips.Text = "发送失败，请重试！"; }));
                 MessageBox.Show("发送失败，请重试！", "失败", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                rptSend.Enabled = true;
+                this.Invoke(new MethodInvoker(delegate { rptSend.Enabled = true; }));
             }
         }
     }

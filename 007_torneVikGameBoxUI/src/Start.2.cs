@@ -138,7 +138,7 @@ namespace _torneVik.GameBox.UI
 
         private void StateTips(string tipsMes)
         {
-            rptTips.Text = tipsMes; 
+            SetValue(rptTips, "Text", tipsMes); 
         }
 
         private void rptState_UserName_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -214,14 +214,14 @@ namespace _torneVik.GameBox.UI
             try
             {
                 Utils.Zip.UnZip(fileName, Utils.GetStartPath() + "/html/home/");
-                rptwebBrowser_Center.Url = new Uri(Utils.GetStartPath() + "/html/Home/center/index.html");
-                rptwebBrowser_Right.Url = new Uri(Utils.GetStartPath() + "/html/Home/right/index.html");
-                if (isStartUpdate) OpenStartArgument();
-                rptTips.Text = DateTime.Now.Month + "月" + DateTime.Now.Day + "日，最新游戏更新成功！";
+                SetValue(rptwebBrowser_Center, "Url", new Uri(Utils.GetStartPath() + "/html/Home/center/index.html"));
+                SetValue(rptwebBrowser_Right, "Url", new Uri(Utils.GetStartPath() + "/html/Home/right/index.html"));
+                if (isStartUpdate) this.Invoke(new SetVisibleDelegate(OpenStartArgument));
+                StateTips(DateTime.Now.Month + "月" + DateTime.Now.Day + "日，最新游戏更新成功！");
             }
             catch (Exception ex)
             {
-                rptTips.Text = "覆盖本地文件出现错误！";
+                StateTips("覆盖本地文件出现错误！");
                 Manage.LogManage log = new _torneVik.GameBox.Manage.LogManage();
                 log.writeLog(ex, Utils.GetStartPath() + "\\Log");
                 Thread.Sleep(5000);
@@ -538,6 +538,7 @@ namespace _torneVik.GameBox.UI
                 MessageBox.Show("检测更新失败，请重试", "自动更新", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);               
                 Manage.LogManage log = new _torneVik.GameBox.Manage.LogManage();
                 log.writeLog(ex, Utils.GetStartPath() + "\\Log");
+                StateTips(string.Empty);
                 return;
             }
 
@@ -643,8 +644,7 @@ namespace _torneVik.GameBox.UI
                 rptState_Tips_panel.Visible = false;
                 rptState_progressBar_panel.Visible = true;
                 rptState_progressBar.Maximum = Convert.ToInt32(e.MaximumProgress);
-                rptState_progressBar.Step = Convert.ToInt32(e.CurrentProgress);
-                rptState_progressBar.PerformStep();
+                rptState_progressBar.Value = Math.Min(Convert.ToInt32(e.CurrentProgress), rptState_progressBar.Maximum);
             }
             else
             {

@@ -45,7 +45,8 @@ namespace _torneVik.GameBox.UI
             if (!Directory.Exists(gameFilePath))
                 Directory.CreateDirectory(gameFilePath);
 
-            string fileName = gameFilePath + gameName + "." + Utils.GetFileSuffix(gameUrl);
+            //游戏名只作文件名，不带目录，文件保存在单机游戏目录之内
+            string fileName = gameFilePath + Path.GetFileName(gameName.Replace('\\', '/')) + "." + Utils.GetFileSuffix(gameUrl);
 
             //游戏任务数据
             DTaskData taskDate = new DTaskData();
@@ -200,6 +201,11 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskStart(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<DTaskEventArgs>(TaskMag_TaskStart), sender, e);
+                return;
+            }
             //更新下载进度条
             this.Invoke(new SetVisibleDelegate(DownloadTimerStart));
 
@@ -220,6 +226,11 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskInitialized(object sender, TaskInitializedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<TaskInitializedEventArgs>(TaskMag_TaskInitialized), sender, e);
+                return;
+            }
             DTask task = (DTask)sender;
             DataRow dr = m_TaskTable.Rows.Find(task.Name);
             if (dr != null)
@@ -234,6 +245,11 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskStateChanged(object sender, TaskStateChangedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<TaskStateChangedEventArgs>(TaskMag_TaskStateChanged), sender, e);
+                return;
+            }
             if (e.NewState == DTaskState.Idle)
             {
                 DTask task = (DTask)sender;
@@ -251,6 +267,11 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskError(object sender, TaskErrorEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<TaskErrorEventArgs>(TaskMag_TaskError), sender, e);
+                return;
+            }
             DTask task = (DTask)sender;
             DataRow dr = m_TaskTable.Rows.Find(task.Name);
             new LogManage().writeLog("名称：" + task.Name + "\r\n错误描述：" + e.Error.Message + "\r\n发生错误的分块：" + e.ErrorThread, Utils.GetStartPath() + "\\Log");
@@ -267,6 +288,11 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskStop(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<DTaskEventArgs>(TaskMag_TaskStop), sender, e);
+                return;
+            }
             DTask task = (DTask)sender;
             DataRow dr = m_TaskTable.Rows.Find(task.Name);
             if (dr != null)
@@ -281,17 +307,22 @@ namespace _torneVik.GameBox.UI
             DTask task = (DTask)sender;
             if (task.CheckCRC32())
             {
-                DataRow dr = m_TaskTable.Rows.Find(task.Name);
-                if (dr != null)
+                this.Invoke(new SetVisibleDelegate(delegate
                 {
-                    dr["Image"] = imageList1.Images["completed"];
-                }
+                    DataRow dr = m_TaskTable.Rows.Find(task.Name);
+                    if (dr != null)
+                    {
+                        dr["Image"] = imageList1.Images["completed"];
+                    }
+                }));
             }
             else
             {
+                //校验失败的文件不安装，重新下载完成后再安装
                 m_Download.ReStart(task);
+                return;
             }
-            SetStateWorks();
+            this.Invoke(new SetVisibleDelegate(SetStateWorks));
 
             //执行安装
             InstallPCGame(task);
@@ -336,7 +367,7 @@ namespace _torneVik.GameBox.UI
                     else
                     {
                         if (task.Speed != 0)                      
-                            item["TimeLeft"] = new TimeSpan(0, 0, 0, Convert.ToInt32(task.Size / task.Speed - task.TimeSpent));
+                            item["TimeLeft"] = new TimeSpan(0, 0, 0, Convert.ToInt32((task.Size - task.DownloadSize) / task.Speed));
                         else item["TimeLeft"] = "99:99:99";
                     }
 

@@ -34,7 +34,7 @@ namespace _torneVik.GameBox.UI {
         /// <param name="task"></param>
         public void InstallPCGame(DTask task) {
             InstallPCGame(task.TaskData.GameID, task.Name, task.FileName, task.URL, task.TaskData.GameSmallPic, task.TaskData.FileSize);
-            task.TaskData.IsInstallCompleted = true; //已安装完成
+            if (File.Exists(task.FileName)) task.TaskData.IsInstallCompleted = true; //已安装完成(安装文件不存在时未安装)
             m_Download.TaskMag.SaveTaskList(Utils.GetStartPath() + "/DwonloadTaskList.config");
             Thread.Sleep(5);
             StateTips();
@@ -68,14 +68,15 @@ namespace _torneVik.GameBox.UI {
                 Utils.Zip.UnZip(fileName, workingPath);
             }
             else {
-                Process Proc = new Process();
-                Proc.StartInfo.FileName = fileName;
-                Proc.StartInfo.UseShellExecute = true;
-                Proc.StartInfo.Arguments = "/sp- /VERYSILENT /NOCANCEL /SUPPRESSMSGBOXES /dir=\"" + workingPath + "\" /TASKS= /LOG= ";
-                Proc.StartInfo.RedirectStandardInput = false;
-                Proc.StartInfo.RedirectStandardOutput = false;
-                Proc.Start();
-                Proc.WaitForExit();     // 等待程序执行完退出进程
+                using (Process Proc = new Process()) {
+                    Proc.StartInfo.FileName = fileName;
+                    Proc.StartInfo.UseShellExecute = true;
+                    Proc.StartInfo.Arguments = "/sp- /VERYSILENT /NOCANCEL /SUPPRESSMSGBOXES /dir=\"" + workingPath + "\" /TASKS= /LOG= ";
+                    Proc.StartInfo.RedirectStandardInput = false;
+                    Proc.StartInfo.RedirectStandardOutput = false;
+                    Proc.Start();
+                    Proc.WaitForExit();     // 等待程序执行完退出进程
+                }
             }
 
             //安装完成后下载图片
@@ -108,9 +109,9 @@ namespace _torneVik.GameBox.UI {
         /// <param name="smallPicUrl"></param>
         /// <returns>返回图片存储路径</returns>
         private string PCDownloadSmallPic(string fileName, string gameName,string smallPicUrl) {
-            string filePath = Utils.GetFilePath(fileName) + gameName + "." + Utils.GetFileSuffix(smallPicUrl);
-            WebClient wc = new WebClient();
-            wc.DownloadFile(smallPicUrl, filePath);
+            string filePath = Utils.GetFilePath(fileName) + Path.GetFileName(gameName.Replace('\\', '/')) + "." + Utils.GetFileSuffix(smallPicUrl);
+            using (WebClient wc = new WebClient())
+                wc.DownloadFile(smallPicUrl, filePath);
             return filePath;
         }
         /// <summary>
@@ -158,7 +159,7 @@ namespace _torneVik.GameBox.UI {
                     this.InstallPCGame(model);
                 }
                 else {
-                    MessageBox.Show("下载记录已不存在，无法重新安装，请重新下载！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    MessageBox.Show("下载记录已不存在，无法重新安装，请重新下载！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -251,7 +252,8 @@ namespace _torneVik.GameBox.UI {
             return string.Empty;
         }
         private string GetPCWorkingPath(string downFileName) {
-            return downFileName.Replace("." + Utils.GetFileSuffix(downFileName),"") +"\\";
+            string suffix = Utils.GetFileSuffix(downFileName);
+            return (suffix == string.Empty ? downFileName : downFileName.Substring(0, downFileName.Length - suffix.Length - 1)) +"\\";
         }
 
 
@@ -370,6 +372,7 @@ namespace _torneVik.GameBox.UI {
                         csc.TargetPath = startPath;
                     else
                         csc.TargetPath = GetPCRunPath(model.GameID, model.GameLocalPath);
+                    if (csc.TargetPath == string.Empty) return; //启动文件不存在，已提示
                     csc.WorkingDirectory = workingPath;
                     csc.Description = "悦游游戏盒提供的单机游戏";
                     csc.Save();
@@ -394,7 +397,7 @@ namespace _torneVik.GameBox.UI {
                 Process.Start(clickUrl.Replace("openurl_",""));
             }
             else {
-                if (clickUrl.ToLower().IndexOf("http://") == -1)
+                if (clickUrl.ToLower().IndexOf("http://") == -1 && clickUrl.ToLower().IndexOf("https://") == -1)
                     clickUrl = "http://boxflashpage.portal.example/" + clickUrl;
 
                 rptwebBrowser_Center.Url = new Uri(clickUrl);
@@ -417,7 +420,7 @@ namespace _torneVik.GameBox.UI {
                 Process.Start(clickUrl.Replace("openurl_", ""));
             }
             else {
-                if (clickUrl.ToLower().IndexOf("http://") == -1)
+                if (clickUrl.ToLower().IndexOf("http://") == -1 && clickUrl.ToLower().IndexOf("https://") == -1)
                     clickUrl ="http://boxflashpage.portal.example/" + clickUrl;
                 rptwebBrowser_Center.Url = new Uri(clickUrl);
             }

@@ -178,7 +178,7 @@ namespace _torneVik.GameBox.UI
                 if (rptHomeCenter_SearchType1.Checked) gametype = 1;
                 else if (rptHomeCenter_SearchType2.Checked) gametype = 2;
 
-                rptwebBrowser_Center.Url = new Uri("http://so.portal.example/gamebox/Search.aspx?k=" + skey + "&gametype=" + gametype);
+                rptwebBrowser_Center.Url = new Uri("http://so.portal.example/gamebox/Search.aspx?k=" + Uri.EscapeDataString(skey) + "&gametype=" + gametype);
             }
         }
 
@@ -189,6 +189,7 @@ namespace _torneVik.GameBox.UI
 
         private void rptDown_ShowLeft_Click(object sender, EventArgs e)
         {
+            if (rptDown_ShowLeft.Image != null) rptDown_ShowLeft.Image.Dispose();
             if (rptDown_LeftPanel.Visible)
             {
                 rptDown_ShowLeft.Image = Image.FromFile(Utils.GetStartPath() + "/Skins/Black/right.gif");
@@ -213,6 +214,7 @@ namespace _torneVik.GameBox.UI
         {
             OpenGameIntro ogi = new OpenGameIntro(gameID, gameName, classID, gameType, gameUrl, smallPic);
             ogi.ShowDialog();
+            ogi.Dispose();
 
             if (gameType == 2)
             {
@@ -323,6 +325,7 @@ namespace _torneVik.GameBox.UI
 
         private void rptPlayed_pictureBox_Click(object sender, EventArgs e)
         {
+            if (rptPlayed_pictureBox.Image != null) rptPlayed_pictureBox.Image.Dispose();
             if (rptPlayd_LeftPanel.Visible)
             {
                 rptPlayed_pictureBox.Image = Image.FromFile(Utils.GetStartPath() + "/Skins/Black/right.gif");

@@ -52,9 +52,9 @@ namespace _torneVik.GameBox.UI
                     progressBar.Value = (int)(downLength * 100 / fileLength);
                     if (downLength == fileLength)
                     {
-                        SaveFlashData(fileName, progressBar,notifyicon, gameID, gameName, gameClassID, gameClassName, gameType, url, gamePicUrl);
                         fs.Close();
                         fs.Dispose();
+                        SaveFlashData(fileName, progressBar,notifyicon, gameID, gameName, gameClassID, gameClassName, gameType, url, gamePicUrl);
                         return; //如果已经下载完成，则退出
                     }
                     fs.Seek(lStartPos, System.IO.SeekOrigin.Current);
@@ -100,8 +100,10 @@ namespace _torneVik.GameBox.UI
                     ns.Dispose();
                     SaveFlashData(fileName, progressBar,notifyicon, gameID, gameName, gameClassID, gameClassName, gameType, url, gamePicUrl);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    percentage.Text = "下载失败，请重试！";
+                    new LogManage().writeLog(ex, Utils.GetStartPath() + "\\Log");
                     //发生异常后释放资源
                     if (fs != null)
                     {
@@ -422,7 +424,7 @@ namespace _torneVik.GameBox.UI
             Template = Template.Replace("@Content@", html.ToString().Trim() == string.Empty ? "" : html.ToString());
             string fileName = playedopentype == 1 ? "\\played\\flashgame.html" : "\\played\\pcgame.html";
             Utils.MakeFile(Utils.GetStartPath() + "\\html" + fileName, Template);
-            rptWebBrowser_Played.Url = new Uri(Utils.GetStartPath() + "\\html" + fileName);
+            SetValue(rptWebBrowser_Played, "Url", new Uri(Utils.GetStartPath() + "\\html" + fileName));
         }
 
         public void DeletePlayedGame()
@@ -560,12 +562,12 @@ namespace _torneVik.GameBox.UI
                 }
             }
 
-            if (gameType == 1)
+            if (gameType == 1 && localGame != null)
             {
                 string path = localGame.GameLocalPath.Replace(Utils.GetFileName(localGame.GameLocalPath), "");
                 if (Directory.Exists(path)) Directory.Delete(path, true);
             }
-            else if (gameType == 2)
+            else if (gameType == 2 && localGame != null)
             {
                 DTask task = m_Download.TaskMag.SearchGameID(gameID);
                 if (task != null) DownWorks_Del(task);
@@ -725,7 +727,7 @@ namespace _torneVik.GameBox.UI
             Template = Template.Replace("@RecordCount@", page.RecordCount.ToString());
             Template = Template.Replace("@Title@", title);
             Utils.MakeFile(Utils.GetStartPath() + "\\html\\localgame\\default.html", Template);
-            rptLocalGame_WebBrowser_center.Url = new Uri(Utils.GetStartPath() + "\\html\\localgame\\default.html");
+            SetValue(rptLocalGame_WebBrowser_center, "Url", new Uri(Utils.GetStartPath() + "\\html\\localgame\\default.html"));
         }
 
         //打开本地游戏区域右键菜单

@@ -93,6 +93,12 @@ namespace _torneVik.GameBox.UI
 
         private void SetLoginButton(string msg, bool enabled)
         {
+            //登陆线程中调用时，转到界面线程
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<string, bool>(SetLoginButton), msg, enabled);
+                return;
+            }
             if (msg == "") msg = "登陆凌云";
             rptUserLogin.Text = msg;
             rptUserLogin.Enabled = enabled;
@@ -113,16 +119,17 @@ namespace _torneVik.GameBox.UI
             try
             {
                 _torneVik.GameBox.UI.Com.Interface.Users.Users rptUsers = new _torneVik.GameBox.UI.Com.Interface.Users.Users();
+                string[] input = (string[])this.Invoke(new Func<string[]>(delegate { return new string[] { this.rptUserName.Text.Trim(), this.rptUserPass.Text }; }));
                 _torneVik.GameBox.UI.Com.Interface.Users.UsersBasicInfo rptUser = rptUsers.UsersLogin(
-                    this.rptUserName.Text.Trim(),
-                    this.rptUserPass.Text.Trim(),
+                    input[0],
+                    input[1],
                     "YOUR_SERVICE_KEY"
                     );
                 if (rptUser == null)
                 {
                     MessageBox.Show("用户名或密码错误！", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     SetLoginButton(string.Empty, true);
-                    this.rptUserPass.Select();
+                    this.Invoke(new MethodInvoker(delegate { this.rptUserPass.Select(); }));
                     return;
                 }
                 UserInfo rptUserInfo = new UserInfo();
@@ -137,7 +144,7 @@ namespace _torneVik.GameBox.UI
                 this.UserName = rptUser.UserName;
                 this.NickName = rptUser.NickName;
                 this.PassWord = Common.Encrypt.DES.EncryptString(rptUser.Password);    
-                this.Close();
+                this.Invoke(new MethodInvoker(this.Close));
             }
             catch
             {

@@ -143,6 +143,9 @@ namespace _torneVik.GameBox.Tests
                 Assert.Contains("射击", localPage);
                 Assert.DoesNotContain("本地游戏1<", localPage);
                 Assert.Contains("MakeLocalGame_Center_Page('1=1',1,0)", localPage);
+                // a game already deleted, still on an old page, only refreshes the list
+                start.DeleteLocalGame(1, 9699, false);
+                Assert.Contains("小游戏共16个", ReadPage("/html/localgame/default.html"));
             }
         }
     }

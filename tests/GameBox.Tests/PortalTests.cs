@@ -80,6 +80,16 @@ namespace _torneVik.GameBox.Tests
         }
 
         /// <summary>
+        /// Runs the job with a control touched off its window's thread throwing, as Windows does under a debugger.
+        /// </summary>
+        static void CrossThreadChecked(Action job)
+        {
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+            try { job(); }
+            finally { System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false; }
+        }
+
+        /// <summary>
         /// Signs in as the sample account through the login dialog, as the user would.
         /// </summary>
         static UserLogin Login()
@@ -87,9 +97,15 @@ namespace _torneVik.GameBox.Tests
             // a failed login opens a message box: fail here instead
             Assert.NotNull(new Users().UsersLogin("demo", "demo123", "YOUR_SERVICE_KEY"));
             UserLogin ul = new UserLogin();
+            IntPtr handle = ul.Handle;
             ((TextBox)Field(ul, "rptUserName")).Text = "demo";
             ((TextBox)Field(ul, "rptUserPass")).Text = "demo123";
-            Call(ul, "StartUserLogin");
+            // the button logs in on a thread of its own, which closes the dialog when it is done
+            CrossThreadChecked(() =>
+            {
+                Call(ul, "rptUserLogin_Click", null, EventArgs.Empty);
+                Assert.True(WaitFor(() => ul.IsDisposed));
+            });
             return ul;
         }
 
@@ -232,18 +248,27 @@ namespace _torneVik.GameBox.Tests
             File.Delete(zip);
             try
             {
-                using (Start start = new Start())
+                StartTests.ShowStart(start =>
                 {
-                    Call(start, "UpdatePageStart");
-                }
-                Assert.True(File.Exists(zip));
-                Assert.Contains("小球过关", File.ReadAllText(Utils.GetStartPath() + "/html/home/center/index.html"));
+                    File.Delete(zip);
+                    // on a thread of its own, as the refresh menu's Page_UpdatePage starts it
+                    Exception error = null;
+                    Thread update = new Thread(() => { try { Call(start, "UpdatePageStart"); } catch (Exception e) { error = e; } });
+                    CrossThreadChecked(() =>
+                    {
+                        update.Start();
+                        Assert.True(WaitFor(() => !update.IsAlive));
+                    });
+                    Assert.Null(error);
+                    Assert.True(File.Exists(zip));
+                    Assert.Contains("小球过关", File.ReadAllText(Utils.GetStartPath() + "/html/home/center/index.html"));
+                });
             }
             finally
             {
                 File.Delete(zip);
-                Directory.Delete(Utils.GetStartPath() + "/html/home/center", true);
-                Directory.Delete(Utils.GetStartPath() + "/html/home/right", true);
+                foreach (string dir in new[] { "/html/home/center", "/html/home/right" })
+                    if (Directory.Exists(Utils.GetStartPath() + dir)) Directory.Delete(Utils.GetStartPath() + dir, true);
             }
         }
         /// <summary>
@@ -359,11 +384,30 @@ namespace _torneVik.GameBox.Tests
                 using (Start start = new Start())
                 {
                     IntPtr handle = start.Handle;
+                    // the grid's rows change on the window's thread only, whichever download thread reports
+                    bool offThread = false;
+                    ((DataTable)Field(start, "m_TaskTable")).RowChanged += delegate { offThread |= start.InvokeRequired; };
                     start.PCGameDownload(201, "小小冒险", "http://down.playsite.example/pc/201.zip", "http://img.playsite.example/pic/201.gif");
-                    Assert.True(WaitFor(() => local.Exists(2, 201) && ((Download)Field(start, "m_Download")).TaskMag.SearchGameID(201).TaskData.IsInstallCompleted));
+                    DTask task = ((Download)Field(start, "m_Download")).TaskMag.SearchGameID(201);
+                    Label tips = (Label)Field(start, "rptTips");
+                    Assert.True(WaitFor(() => local.Exists(2, 201) && task.TaskData.IsInstallCompleted && tips.Text == string.Empty));
                     string exe = (string)Call(start, "GetPCRunPath", 201, local.GetModel(201, 2).GameLocalPath);
                     Assert.Equal("game.exe", Path.GetFileName(Utils.FormatLocalPath(exe)));
                     Assert.True(File.Exists(exe));
+
+                    // a name with folders in it stays a file of the PC games' folder
+                    start.PCGameDownload(202, "../../越界", "http://down.playsite.example/pc/202.zip", "");
+                    DTask outside = ((Download)Field(start, "m_Download")).TaskMag.SearchGameID(202);
+                    Assert.Equal(Path.GetFullPath(Path.GetDirectoryName(zip)), Path.GetDirectoryName(Path.GetFullPath(Utils.FormatLocalPath(outside.FileName))));
+                    ((Download)Field(start, "m_Download")).Remove(outside, 1);
+
+                    // a file that does not match what was received is fetched again, and only then installed
+                    local.Delete(2, 201, 0);
+                    File.WriteAllBytes(zip, new byte[new FileInfo(zip).Length]);
+                    Call(start, "TaskMag_Completed", task, EventArgs.Empty);
+                    Assert.False(local.Exists(2, 201));
+                    Assert.True(WaitFor(() => local.Exists(2, 201) && tips.Text == string.Empty));
+                    Assert.False(offThread);
                 }
                 // the next start lists the installed task as completed
                 StartTests.ShowStart(next =>

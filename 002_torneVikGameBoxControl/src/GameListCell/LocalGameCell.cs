@@ -61,9 +61,12 @@ namespace _torneVik.GameBox.Control.GameListCell
                 if (File.Exists(value))
                 {
                     previewFilePath = value;
-                    // GDI+ keeps the file locked for as long as this bitmap is alive.
+                    // GDI+ keeps the file locked for as long as this bitmap is alive: the earlier
+                    // one is released when another file is set.
+                    Image previous = PreviewImage;
                     Bitmap btmp = new Bitmap(value);
                     PreviewImage = btmp;
+                    if (previous != null) previous.Dispose();
                 }
             }
         }
