@@ -456,7 +456,8 @@ namespace _torneVik.GameBox.UI
         #region  ===多线程跨线程处理程序===
         private void SetValue(object Instance, string Property, object value)
         {
-            if ((bool)GetPropertyValue(Instance, "InvokeRequired"))
+            //按窗体判断：未建句柄的控件在Mono下不报告需要跨线程调用
+            if (this.InvokeRequired)
             {
                 bindvalue d1 = new bindvalue(SetValue);
                 this.Invoke(d1, new object[] { Instance, Property, value });
