@@ -94,7 +94,8 @@ namespace _torneVik.GameBox.Tests
             string dataFile = Utils.GetStartPath() + "/Serializable/ControlModel.data";
             try
             {
-                new BinarySerialize().Serialize(new ControlModel());
+                // the browser it holds is left out of the file
+                new BinarySerialize().Serialize(new ControlModel { HomeCenterWebBrowser = new System.Windows.Forms.WebBrowser() });
                 Assert.NotNull(new BinarySerialize().DeSerialize());
 
                 using (FileStream fs = new FileStream(dataFile, FileMode.Create))
