@@ -201,13 +201,9 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskStart(object sender, EventArgs e)
         {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new EventHandler<DTaskEventArgs>(TaskMag_TaskStart), sender, e);
-                return;
-            }
+            if (InvokeOnWindowThread(new EventHandler<DTaskEventArgs>(TaskMag_TaskStart), sender, e)) return;
             //更新下载进度条
-            this.Invoke(new SetVisibleDelegate(DownloadTimerStart));
+            DownloadTimerStart();
 
             DTask task = (DTask)sender;
             //更新状态
@@ -226,11 +222,7 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskInitialized(object sender, TaskInitializedEventArgs e)
         {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new EventHandler<TaskInitializedEventArgs>(TaskMag_TaskInitialized), sender, e);
-                return;
-            }
+            if (InvokeOnWindowThread(new EventHandler<TaskInitializedEventArgs>(TaskMag_TaskInitialized), sender, e)) return;
             DTask task = (DTask)sender;
             DataRow dr = m_TaskTable.Rows.Find(task.Name);
             if (dr != null)
@@ -245,11 +237,7 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskStateChanged(object sender, TaskStateChangedEventArgs e)
         {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new EventHandler<TaskStateChangedEventArgs>(TaskMag_TaskStateChanged), sender, e);
-                return;
-            }
+            if (InvokeOnWindowThread(new EventHandler<TaskStateChangedEventArgs>(TaskMag_TaskStateChanged), sender, e)) return;
             if (e.NewState == DTaskState.Idle)
             {
                 DTask task = (DTask)sender;
@@ -267,11 +255,7 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskError(object sender, TaskErrorEventArgs e)
         {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new EventHandler<TaskErrorEventArgs>(TaskMag_TaskError), sender, e);
-                return;
-            }
+            if (InvokeOnWindowThread(new EventHandler<TaskErrorEventArgs>(TaskMag_TaskError), sender, e)) return;
             DTask task = (DTask)sender;
             DataRow dr = m_TaskTable.Rows.Find(task.Name);
             new LogManage().writeLog("名称：" + task.Name + "\r\n错误描述：" + e.Error.Message + "\r\n发生错误的分块：" + e.ErrorThread, Utils.GetStartPath() + "\\Log");
@@ -288,11 +272,7 @@ namespace _torneVik.GameBox.UI
         /// <param name="e"></param>
         private void TaskMag_TaskStop(object sender, EventArgs e)
         {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new EventHandler<DTaskEventArgs>(TaskMag_TaskStop), sender, e);
-                return;
-            }
+            if (InvokeOnWindowThread(new EventHandler<DTaskEventArgs>(TaskMag_TaskStop), sender, e)) return;
             DTask task = (DTask)sender;
             DataRow dr = m_TaskTable.Rows.Find(task.Name);
             if (dr != null)
@@ -314,6 +294,7 @@ namespace _torneVik.GameBox.UI
                     {
                         dr["Image"] = imageList1.Images["completed"];
                     }
+                    SetStateWorks();
                 }));
             }
             else
@@ -322,7 +303,6 @@ namespace _torneVik.GameBox.UI
                 m_Download.ReStart(task);
                 return;
             }
-            this.Invoke(new SetVisibleDelegate(SetStateWorks));
 
             //执行安装
             InstallPCGame(task);
@@ -454,6 +434,15 @@ namespace _torneVik.GameBox.UI
         }
         #endregion
         #region  ===多线程跨线程处理程序===
+        /// <summary>
+        /// 下载线程触发的事件转到界面线程执行，已转则返回true
+        /// </summary>
+        private bool InvokeOnWindowThread(Delegate handler, object sender, EventArgs e)
+        {
+            if (!this.InvokeRequired) return false;
+            this.Invoke(handler, sender, e);
+            return true;
+        }
         private void SetValue(object Instance, string Property, object value)
         {
             //按窗体判断：未建句柄的控件在Mono下不报告需要跨线程调用
