@@ -128,7 +128,7 @@ namespace _torneVik.GameBox.Data.DAO
         /// <summary>
         /// 获得前几行数据
         /// </summary>
-        public DataTable GetList(int Top, string strWhere, string filedOrder)
+        public DataTable GetList(int Top, string strWhere, string fieldOrder)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select ");
@@ -144,9 +144,9 @@ namespace _torneVik.GameBox.Data.DAO
             {
                 strSql.Append(" where " + strWhere);
             }
-            // The ORDER BY is always appended, so filedOrder must hold a column list such as
+            // The ORDER BY is always appended, so fieldOrder must hold a column list such as
             // "CTime desc"; an empty value leaves a bare "order by" in the SQL.
-            strSql.Append(" order by " + filedOrder);
+            strSql.Append(" order by " + fieldOrder);
             return OleDbHelpers.ReturnDataTable(strSql.ToString());
         }
 

@@ -185,7 +185,7 @@ namespace _torneVik.GameBox.Data.DAO
         /// <summary>
         /// 获得前几行数据
         /// </summary>
-        public DataTable GetList(int Top, string strWhere, string filedOrder)
+        public DataTable GetList(int Top, string strWhere, string fieldOrder)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select ");
@@ -200,8 +200,8 @@ namespace _torneVik.GameBox.Data.DAO
             {
                 strSql.Append(" where " + strWhere);
             }
-            // ORDER BY is always added, so filedOrder cannot be empty, for example "OrderID asc".
-            strSql.Append(" order by " + filedOrder);
+            // ORDER BY is always added, so fieldOrder cannot be empty, for example "OrderID asc".
+            strSql.Append(" order by " + fieldOrder);
             return OleDbHelpers.ReturnDataTable(strSql.ToString());
         }
 

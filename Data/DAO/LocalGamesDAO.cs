@@ -105,14 +105,14 @@ namespace _torneVik.GameBox.Data.DAO
             string strSql = "update LocalGames set DownloadTime=@DownloadTime where GameType=@GameType and GameID=@GameID";
             // The order here is DownloadTime, GameType, GameID, the order the placeholders appear
             // in the SQL.
-            OleDbParameter[] paramters = {
+            OleDbParameter[] parameters = {
                                              new OleDbParameter("@DownloadTime",OleDbType.Date),
                                              new OleDbParameter("@GameType", OleDbType.Integer,4),
                                              new OleDbParameter("@GameID", OleDbType.Integer,4)};
-            paramters[0].Value = DateTime.Now;
-            paramters[1].Value = gameType;
-            paramters[2].Value = gameID;
-            OleDbHelpers.ExecuteNonQuery(strSql, paramters);
+            parameters[0].Value = DateTime.Now;
+            parameters[1].Value = gameType;
+            parameters[2].Value = gameID;
+            OleDbHelpers.ExecuteNonQuery(strSql, parameters);
         }
 
 		/// <summary>
@@ -222,7 +222,7 @@ namespace _torneVik.GameBox.Data.DAO
 		/// <summary>
 		/// 获得前几行数据
 		/// </summary>
-		public DataTable GetList(int Top,string strWhere,string filedOrder)
+		public DataTable GetList(int Top,string strWhere,string fieldOrder)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select ");
@@ -237,8 +237,8 @@ namespace _torneVik.GameBox.Data.DAO
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			// filedOrder is required, for example "DownloadTime desc".
-			strSql.Append(" order by " + filedOrder);
+			// fieldOrder is required, for example "DownloadTime desc".
+			strSql.Append(" order by " + fieldOrder);
             return OleDbHelpers.ReturnDataTable(strSql.ToString());
 		}
 

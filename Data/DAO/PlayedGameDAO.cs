@@ -181,7 +181,7 @@ namespace _torneVik.GameBox.Data.DAO
 		/// <summary>
 		/// 获得前几行数据
 		/// </summary>
-		public DataTable GetList(int Top,string strWhere,string filedOrder)
+		public DataTable GetList(int Top,string strWhere,string fieldOrder)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select ");
@@ -197,7 +197,7 @@ namespace _torneVik.GameBox.Data.DAO
 				strSql.Append(" where "+strWhere);
 			}
 			// ORDER BY is always emitted, so a column such as "LastTime desc" must be given.
-			strSql.Append(" order by " + filedOrder);
+			strSql.Append(" order by " + fieldOrder);
             return OleDbHelpers.ReturnDataTable(strSql.ToString());
 		}
 
