@@ -376,7 +376,7 @@ namespace _torneVik.GameBox.UI
             {
                 _torneVik.GameBox.UI.Com.Interface.Users.Users users = new _torneVik.GameBox.UI.Com.Interface.Users.Users();
                 PlayedGameDAO localPlayed = new PlayedGameDAO();
-               Com.Interface.Users.SynResult sr = users.SynFlashGamePlayed(userID, userName, password, "YOUR_SYNC_KEY", localPlayed.GetDatSetList(50));
+               Com.Interface.Users.SynResult sr = users.SynFlashGamePlayed(userID, userName, password, "YOUR_SYNC_KEY", localPlayed.GetDataSetList(50));
                 PlayedGameInfo fi = new PlayedGameInfo();
                 DataTable dt = sr.DS.Tables[0];
                 foreach (DataRow dr in dt.Rows)

@@ -19,7 +19,7 @@ namespace _torneVik.GameBox.Data.DAO
 		/// </summary>
 		public bool Exists(int GameID, int GameType)
 		{
-			// This matches on GameID and GameType, as UpdatePlayerNum and Delete do.
+			// This matches on GameID and GameType, as UpdatePlayNum and Delete do.
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from PlayedGame");
 			strSql.Append(" where GameID=@GameID and GameType=@GameType ");
@@ -42,7 +42,7 @@ namespace _torneVik.GameBox.Data.DAO
             // now, instead of a second row being added.
             if (Exists(model.GameID, model.GameType))
             {
-                UpdatePlayerNum(model.GameID, model.GameType);
+                UpdatePlayNum(model.GameID, model.GameType);
                 return;
             }
  			StringBuilder strSql=new StringBuilder();
@@ -81,7 +81,7 @@ namespace _torneVik.GameBox.Data.DAO
         /// </summary>
         /// <param name="gameid">游戏编号</param>
         /// <param name="gametype">游戏类型</param>
-        public void UpdatePlayerNum(int gameid,int gametype)
+        public void UpdatePlayNum(int gameid,int gametype)
         {
             // PlayNum is raised inside the database by adding one to the stored value, so the
             // count does not depend on a value read earlier. For example, a stored 4 becomes 5.
@@ -171,7 +171,7 @@ namespace _torneVik.GameBox.Data.DAO
 			}
             return OleDbHelpers.ReturnDataTable(strSql.ToString());
 		}
-        public DataSet GetDatSetList(int top)
+        public DataSet GetDataSetList(int top)
         {
             // Lists the most recently played games first. A top value of zero or less is still
             // written into the SQL, unlike the Top > 0 check in GetList.
