@@ -114,14 +114,14 @@ namespace _torneVik.GameBox.Config
         /// <summary>
         /// 游戏载入时不关闭导航
         /// </summary>
-        private bool _startGmaeOpenIntro = false;
+        private bool _startGameOpenIntro = false;
         /// <summary>
         /// 游戏载入时不关闭导航
         /// </summary>
         public bool StartGmaeOpenIntro
         {
-            get { return _startGmaeOpenIntro; }
-            set { _startGmaeOpenIntro = value; }
+            get { return _startGameOpenIntro; }
+            set { _startGameOpenIntro = value; }
         }
 
         /// <summary>
@@ -153,14 +153,14 @@ namespace _torneVik.GameBox.Config
         /// <summary>
         /// 是否开启游戏加载过场提示
         /// </summary>
-        private bool _loadingSysteTips = false;
+        private bool _loadingSystemTips = false;
         /// <summary>
         /// 是否开启游戏加载过场提示
         /// </summary>
         public bool LoadingSysteTips
         {
-            get { return _loadingSysteTips; }
-            set { _loadingSysteTips = value; }
+            get { return _loadingSystemTips; }
+            set { _loadingSystemTips = value; }
         }
 
         private string _localGamePath = string.Empty;
