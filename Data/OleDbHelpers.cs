@@ -34,8 +34,8 @@ namespace _torneVik.GameBox.Data
             using (OleDbConnection conn = new OleDbConnection(ConnectionString))
             {
                 OleDbCommand cmd = PrepareCommand(conn, strSql, cmdParms);
-                object obj = cmd.ExecuteScalar();
-                return obj == DBNull.Value ? null : obj;
+                object result = cmd.ExecuteScalar();
+                return result == DBNull.Value ? null : result;
             }
         }
 
