@@ -20,7 +20,7 @@ namespace _torneVik.GameBox.Manage
         /// <summary>
         /// 继续上次的下载
         /// </summary>
-        private long downLenght_continue = 0;
+        private long downLength_continue = 0;
 
         private long fileLength; //需要下载的文件长度
         private long downLength;//已经下载文件长度
@@ -130,7 +130,7 @@ namespace _torneVik.GameBox.Manage
                             return;
                         }
                         downLength += contentSize;
-                        downLenght_continue +=contentSize;
+                        downLength_continue +=contentSize;
                         fs.Write(btArray, 0, contentSize);
                         contentSize = ns.Read(btArray, 0, 1024);
                         //显示进度条
@@ -138,7 +138,7 @@ namespace _torneVik.GameBox.Manage
                         lable.Text = progressBar.Value.ToString() + "%";
                         //下载速度
                         TimeSpan dTime1 = DateTime.Now.TimeOfDay.Subtract(dTime);
-                        double speed = downLenght_continue / dTime1.TotalMilliseconds; //计算平均速度 ? k/xx秒 = KB／S
+                        double speed = downLength_continue / dTime1.TotalMilliseconds; //计算平均速度 ? k/xx秒 = KB／S
                         gamesizeLable.Text="已下载："+ Utils.FormatBytesStr(downLength) + " 共：" + netGameSize;
                         speedLable.Text = "即时速度：" + Math.Round(speed) + " KB/秒";
                         Application.DoEvents();
@@ -297,7 +297,7 @@ namespace _torneVik.GameBox.Manage
                             return;
                         }
                         downLength += contentSize;
-                        downLenght_continue += contentSize;
+                        downLength_continue += contentSize;
                         fs.Write(btArray, 0, contentSize);
                         contentSize = ns.Read(btArray, 0, 1024);
                         //显示进度条
