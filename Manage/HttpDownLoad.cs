@@ -59,9 +59,9 @@ namespace _torneVik.GameBox.Manage
         /// <param name="fileName">下载文件(本地保存完整地址包括文件名)</param>
         /// <param name="gameName">游戏名</param>
         /// <param name="progressBar">游戏下载进度</param>
-        /// <param name="lable">下载状态</param>
-        /// <param name="gamesizeLable">已下载大小</param>
-        /// <param name="speedLable">下载速度</param>
+        /// <param name="label">下载状态</param>
+        /// <param name="gamesizeLabel">已下载大小</param>
+        /// <param name="speedLabel">下载速度</param>
         /// <param name="notifyicon">系统枉提示</param>
         /// <param name="gameID">游戏id</param>
         /// <param name="gameClassID">游戏类型</param>
@@ -74,7 +74,7 @@ namespace _torneVik.GameBox.Manage
         /// <param name="gamePicUrl">游戏图片下载地址</param>
         /// <param name="gameSize">游戏大小</param>
         public void httpDownFile(string url, string fileName, string gameName,
-            ProgressBar progressBar, Label lable, Label gamesizeLable, Label speedLable,
+            ProgressBar progressBar, Label label, Label gamesizeLabel, Label speedLabel,
             NotifyIcon notifyicon, int gameID, int gameClassID, string gameClassName, string gameExplain, string gameMethods, string gameTag,
             int gameType, string gameUrl, string gamePicUrl, int gameSize)
         {
@@ -96,17 +96,17 @@ namespace _torneVik.GameBox.Manage
                     {
                         fs.Close();
                         fs.Dispose();
-                        SaveData(fileName, progressBar, lable, gamesizeLable, speedLable, notifyicon, gameID, gameName, gameClassID, gameClassName, gameExplain, gameMethods, gameTag, gameType, gameUrl, gamePicUrl, gameSize);
+                        SaveData(fileName, progressBar, label, gamesizeLabel, speedLabel, notifyicon, gameID, gameName, gameClassID, gameClassName, gameExplain, gameMethods, gameTag, gameType, gameUrl, gamePicUrl, gameSize);
                         return;
                     }
                     fs.Seek(startPosition, SeekOrigin.Current);
-                    lable.Text = "续传文件...";
+                    label.Text = "续传文件...";
                 }
                 else
                 {
                     fs = new FileStream(fileName, FileMode.Create);
                     startPosition = 0;
-                    lable.Text = "准备下载...";
+                    label.Text = "准备下载...";
                 }
                 try
                 {
@@ -122,7 +122,7 @@ namespace _torneVik.GameBox.Manage
                     {
                         if (stopDown)
                         {
-                            lable.Text = "已停止";
+                            label.Text = "已停止";
                             fs.Close();
                             fs.Dispose();
                             ns.Close();
@@ -135,19 +135,19 @@ namespace _torneVik.GameBox.Manage
                         contentSize = ns.Read(btArray, 0, 1024);
                         //显示进度条
                         progressBar.Value = (int)(downLength * 100 / fileLength);
-                        lable.Text = progressBar.Value.ToString() + "%";
+                        label.Text = progressBar.Value.ToString() + "%";
                         //下载速度
                         TimeSpan dTime1 = DateTime.Now.TimeOfDay.Subtract(dTime);
                         double speed = downLength_continue / dTime1.TotalMilliseconds; //计算平均速度 ? k/xx秒 = KB／S
-                        gamesizeLable.Text="已下载："+ Utils.FormatBytesStr(downLength) + " 共：" + netGameSize;
-                        speedLable.Text = "即时速度：" + Math.Round(speed) + " KB/秒";
+                        gamesizeLabel.Text="已下载："+ Utils.FormatBytesStr(downLength) + " 共：" + netGameSize;
+                        speedLabel.Text = "即时速度：" + Math.Round(speed) + " KB/秒";
                         Application.DoEvents();
                     }
                     fs.Close();
                     fs.Dispose();
                     ns.Close();
                     ns.Dispose();
-                    SaveData(fileName, progressBar, lable, gamesizeLable, speedLable, notifyicon, gameID, gameName, gameClassID, gameClassName, gameExplain, gameMethods, gameTag, gameType, gameUrl, gamePicUrl, gameSize);
+                    SaveData(fileName, progressBar, label, gamesizeLabel, speedLabel, notifyicon, gameID, gameName, gameClassID, gameClassName, gameExplain, gameMethods, gameTag, gameType, gameUrl, gamePicUrl, gameSize);
                 }
                 catch (Exception e)
                 {
@@ -161,7 +161,7 @@ namespace _torneVik.GameBox.Manage
                         ns.Close();
                         ns.Dispose();
                     }
-                    lable.Text = "下载出错";
+                    label.Text = "下载出错";
                     LogManage Log = new LogManage();
                     Log.writeLog(e, Utils.GetStartPath()+"\\Log");
                 }
@@ -172,13 +172,13 @@ namespace _torneVik.GameBox.Manage
         /// 保存数据
         /// </summary>
         /// <param name="fileName">本地保存地址(包含文件名)</param>
-        private void SaveData(string fileName, ProgressBar progressBar, Label lable, Label gamesizeLable, Label speedLable,
+        private void SaveData(string fileName, ProgressBar progressBar, Label label, Label gamesizeLabel, Label speedLabel,
             NotifyIcon notifyicon, int gameID, string gameName, int gameClassID, string gameClassName,
             string gameExplain, string gameMethods, string gameTag,
             int gameType, string gameUrl, string gamePicUrl, int gameSize)
         {
             #region 下载图片
-            lable.Text = "下载图片...";
+            label.Text = "下载图片...";
             System.Net.WebClient webClient = new System.Net.WebClient();
             string title = Utils.GetFilePath(fileName) + gameName + "." + Utils.GetFileSuffix(gamePicUrl); ;
             webClient.DownloadFile(gamePicUrl, title);
@@ -202,14 +202,14 @@ namespace _torneVik.GameBox.Manage
             {
                 try
                 {
-                    lable.Text = "正在安装...";
+                    label.Text = "正在安装...";
                     string unZipPath = Utils.GetFilePath(fileName) + "Zip/";
                     Utils.Zip.UnZip(fileName, unZipPath);
                     lc.GameLocalPath = unZipPath + Utils.ReadTxtContent(unZipPath + "StartFileInfo.txt");
                 }
                 catch (Exception e)
                 {
-                    lable.Text = "安装出错";
+                    label.Text = "安装出错";
                     LogManage Log = new LogManage();
                     Log.writeLog(e, Utils.GetStartPath()+"\\Log");
                     return;
@@ -231,8 +231,8 @@ namespace _torneVik.GameBox.Manage
             new LocalGamesClassDAO().Add(lgc);
             #endregion
             TaskNum--;
-            lable.Text = "已完成";
-            speedLable.Text = string.Empty;
+            label.Text = "已完成";
+            speedLabel.Text = string.Empty;
             if (SystemConfig.GetInfo().EndDownloadTips)notifyicon.ShowBalloonTip(3, "示例游戏盒", "《" + gameName + "》 已下载成功\r\n在本地游戏界面中即可看到", ToolTipIcon.Info);
         }
 
@@ -377,7 +377,7 @@ namespace _torneVik.GameBox.Manage
         /// <param name="url">游戏下载地址</param>
         /// <param name="fileName">下载文件(本地保存完整地址包括文件名)</param>
         /// <param name="progressBar">游戏下载进度</param>
-        public string httpDownFile(string url, string fileName, ProgressBar progressBar, Label lable, Label speedLable)
+        public string httpDownFile(string url, string fileName, ProgressBar progressBar, Label label, Label speedLabel)
         {
             string result = string.Empty;
             long startPosition = 0; // 上次下载的文件起始位置
@@ -396,19 +396,19 @@ namespace _torneVik.GameBox.Manage
                     progressBar.Value = (int)(downLength * 100 / fileLength);
                     if (downLength == fileLength)
                     {
-                        lable.Text = "文件已存在!";
+                        label.Text = "文件已存在!";
                         fs.Close();
                         fs.Dispose();
                         return string.Empty;
                     }
                     fs.Seek(startPosition, SeekOrigin.Current);
-                    lable.Text = "续传文件...";
+                    label.Text = "续传文件...";
                 }
                 else
                 {
                     fs = new FileStream(fileName, FileMode.Create);
                     startPosition = 0;
-                    lable.Text = "...";
+                    label.Text = "...";
                 }
                 try
                 {
@@ -430,11 +430,11 @@ namespace _torneVik.GameBox.Manage
                         contentSize = ns.Read(btArray, 0, 1024);
                         //显示进度条
                         progressBar.Value = (int)(downLength * 100 / fileLength);
-                        lable.Text = progressBar.Value.ToString() + "%";
+                        label.Text = progressBar.Value.ToString() + "%";
                         //下载速度
                         TimeSpan dTime1 = DateTime.Now.TimeOfDay.Subtract(dTime);
                         speed = (downLength - startPosition) / dTime1.TotalMilliseconds; //计算平均速度 ? k/xx秒 = KB／S
-                        speedLable.Text = "已下载：" + Utils.FormatBytesStr(downLength) + "    " + Math.Round(speed) + " KB/秒";
+                        speedLabel.Text = "已下载：" + Utils.FormatBytesStr(downLength) + "    " + Math.Round(speed) + " KB/秒";
                         Application.DoEvents();
                     }
                     fs.Close();
@@ -444,11 +444,11 @@ namespace _torneVik.GameBox.Manage
                     //已停止：不安装未下载完整的文件
                     if (stopDown)
                     {
-                        lable.Text = "已停止";
+                        label.Text = "已停止";
                         return result;
                     }
                     //下载完成
-                    speedLable.Text = "下载完成，开始安装......";
+                    speedLabel.Text = "下载完成，开始安装......";
                     MessageBox.Show("程序需要暂时关闭来完成安装！\r\n\r\n安装完成后会自动启动！", "更新确认", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     //通知InstallWizard安装
                     Process p = new Process();
@@ -474,7 +474,7 @@ namespace _torneVik.GameBox.Manage
                         ns.Close();
                         ns.Dispose();
                     }
-                    lable.Text = "下载出错";
+                    label.Text = "下载出错";
                     LogManage Log = new LogManage();
                     Log.writeLog(e, Utils.GetStartPath()+"\\Log");
                 }
