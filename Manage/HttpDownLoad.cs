@@ -180,8 +180,8 @@ namespace _torneVik.GameBox.Manage
             #region 下载图片
             label.Text = "下载图片...";
             System.Net.WebClient webClient = new System.Net.WebClient();
-            string title = Utils.GetFilePath(fileName) + gameName + "." + Utils.GetFileSuffix(gamePicUrl); ;
-            webClient.DownloadFile(gamePicUrl, title);
+            string picLocalPath = Utils.GetFilePath(fileName) + gameName + "." + Utils.GetFileSuffix(gamePicUrl); ;
+            webClient.DownloadFile(gamePicUrl, picLocalPath);
             #endregion
             fileName = Utils.FormatLocalPath(fileName);
             #region 下载游戏入库
@@ -219,7 +219,7 @@ namespace _torneVik.GameBox.Manage
             {
                 lc.GameLocalPath = fileName;
             }
-            lc.GamePicLocalPath = title;
+            lc.GamePicLocalPath = picLocalPath;
             new LocalGamesDAO().Add(lc);
             #endregion
             #region 游戏分类数量+1
@@ -339,8 +339,8 @@ namespace _torneVik.GameBox.Manage
         {
             #region 下载图片
             System.Net.WebClient webClient = new System.Net.WebClient();
-            string title = Utils.GetFilePath(fileName) + gameName + "." + Utils.GetFileSuffix(gamePicUrl); ;
-            webClient.DownloadFile(gamePicUrl, title);
+            string picLocalPath = Utils.GetFilePath(fileName) + gameName + "." + Utils.GetFileSuffix(gamePicUrl); ;
+            webClient.DownloadFile(gamePicUrl, picLocalPath);
             #endregion
             fileName = Utils.FormatLocalPath(fileName);
             #region 下载游戏入库
@@ -353,7 +353,7 @@ namespace _torneVik.GameBox.Manage
             lc.GameUrl = gameUrl;
             lc.GamePicUrl = gamePicUrl;
             lc.GameLocalPath = fileName;
-            lc.GamePicLocalPath = title;
+            lc.GamePicLocalPath = picLocalPath;
             new LocalGamesDAO().Add(lc);
             #endregion
             #region 游戏分类数量+1
