@@ -15,21 +15,21 @@ namespace _torneVik.GameBox.Control
     public class BinarySerialize
     {
         //序列化,如果没有此文件就创建它
-        public void Serialize(ControlModel book)
+        public void Serialize(ControlModel controlModel)
         {
             // FileMode.Create makes the file or overwrites an existing one, so each save replaces
             // the whole file.
             using (FileStream objFileStream = new FileStream(strFile, FileMode.Create))
             {
                 BinaryFormatter objBinaryFormat = new BinaryFormatter();
-                objBinaryFormat.Serialize(objFileStream, book);
+                objBinaryFormat.Serialize(objFileStream, controlModel);
             }
         }
 
         //反序列化
         public ControlModel DeSerialize()
         {
-            ControlModel book;
+            ControlModel controlModel;
             // FileMode.Open throws if the file does not exist yet, so a load before any save
             // fails.
             using (FileStream objFileStream = new FileStream(strFile, FileMode.Open))
@@ -38,9 +38,9 @@ namespace _torneVik.GameBox.Control
                 // The binder must be set before Deserialize so every type named in the stream goes
                 // through it.
                 objBinaryFormat.Binder = new ControlModelBinder();
-                book = (ControlModel)objBinaryFormat.Deserialize(objFileStream);  //一般不做类型判断
+                controlModel = (ControlModel)objBinaryFormat.Deserialize(objFileStream);  //一般不做类型判断
             }
-            return book;
+            return controlModel;
         }
 
         /// <summary>
