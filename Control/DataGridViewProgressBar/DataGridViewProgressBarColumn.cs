@@ -58,15 +58,15 @@ namespace _torneVik.GameBox.Control.DataGridViewProgressBar
             }
         }
 
-        public int Mimimum
+        public int Minimum
         {
-            get{return ((DataGridViewProgressBarCell)(this.CellTemplate)).Mimimum;}
+            get{return ((DataGridViewProgressBarCell)(this.CellTemplate)).Minimum;}
             set 
             {
                 // Same steps as Maximum: template first, then every existing row.
-                if (this.Mimimum != value)
+                if (this.Minimum != value)
                 {
-                    ((DataGridViewProgressBarCell)(this.CellTemplate)).Mimimum = value;
+                    ((DataGridViewProgressBarCell)(this.CellTemplate)).Minimum = value;
                     if (this.DataGridView != null)
                     {
                         int rowCount = this.DataGridView.RowCount;
@@ -74,7 +74,7 @@ namespace _torneVik.GameBox.Control.DataGridViewProgressBar
                         {
                             DataGridViewRow sharedRow = this.DataGridView.Rows.SharedRow(i);
                             DataGridViewProgressBarCell barCell = (DataGridViewProgressBarCell)sharedRow.Cells[this.Index];
-                            barCell.Mimimum = value;
+                            barCell.Minimum = value;
                         }
                         
                     }
