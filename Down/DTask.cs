@@ -52,7 +52,7 @@ namespace _torneVik.GameBox.Down
         /// <summary>
         /// 上一秒的已下载大小(界面计算速度用)
         /// </summary>
-        public long UpDownloadSize { get; set; }
+        public long LastDownloadSize { get; set; }
         /// <summary>
         /// 速度(字节/秒)
         /// </summary>

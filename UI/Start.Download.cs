@@ -328,8 +328,8 @@ namespace _torneVik.GameBox.UI
                     if (task.TaskState == DTaskState.Running)
                         task.TimeSpent += 1;
 
-                    task.Speed = task.DownloadSize - task.UpDownloadSize;
-                    task.UpDownloadSize = task.DownloadSize;
+                    task.Speed = task.DownloadSize - task.LastDownloadSize;
+                    task.LastDownloadSize = task.DownloadSize;
                     lbsped = 0;
                     if (task.DownloadSize != 0)
                         lbsped = Convert.ToDouble(task.DownloadSize) / Convert.ToDouble(task.TaskData.FileSize) * 100;
