@@ -16,7 +16,7 @@ namespace _torneVik.GameBox.Manage
             int month = System.DateTime.Now.Month;
             int date = System.DateTime.Now.Day;
             string aLogFolder = Folder(folderName);
-            string outString = aLogFolder.ToString() + @"/log" + year + month + date + ".txt";
+            string outString = aLogFolder + @"/log" + year + month + date + ".txt";
             using (StreamWriter stringWriter = File.AppendText(outString))//关闭流
             {
                 SetLog(E, stringWriter);
@@ -35,7 +35,7 @@ namespace _torneVik.GameBox.Manage
             int month = System.DateTime.Now.Month;
             int date = System.DateTime.Now.Day;
             string aLogFolder = Folder(folderName);
-            string outString = aLogFolder.ToString() + @"/log" + year + month + date + ".txt";
+            string outString = aLogFolder + @"/log" + year + month + date + ".txt";
             StreamWriter stringWriter = File.AppendText(outString);
             SetLog(Ex, stringWriter);
             stringWriter.Close();//关闭流             
@@ -53,7 +53,7 @@ namespace _torneVik.GameBox.Manage
             w.WriteLine("游戏盒版本号 ： {0}", "2.2.2"); //获取当前版本
             w.WriteLine("错误详细信息 ： {0}", E.ToString().Trim());
             w.WriteLine("引发错误的方法 ： {0}", E.TargetSite?.ToString().Trim());
-            w.WriteLine("错误产生的行   ： {0}", E.StackTrace?.ToString().Trim());
+            w.WriteLine("错误产生的行   ： {0}", E.StackTrace?.Trim());
             w.WriteLine("------------------------如有疑问，请联系我们（gamebox.example）------------------------------------------");
             w.Flush();
         }
