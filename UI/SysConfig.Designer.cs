@@ -22,10 +22,10 @@ namespace _torneVik.GameBox.UI
             this.rptKeysClose = new System.Windows.Forms.CheckBox();
             this.rptOpenListCloseRight = new System.Windows.Forms.CheckBox();
             this.rptRemPlayed = new System.Windows.Forms.CheckBox();
-            this.rptStartGmaeOpenIntro = new System.Windows.Forms.CheckBox();
+            this.rptStartGameOpenIntro = new System.Windows.Forms.CheckBox();
             this.rptLoadedCloseIntro = new System.Windows.Forms.CheckBox();
             this.rptLoadedCloseStateBar = new System.Windows.Forms.CheckBox();
-            this.rptLoadingSysteTips = new System.Windows.Forms.CheckBox();
+            this.rptLoadingSystemTips = new System.Windows.Forms.CheckBox();
             this.rptOpenDownloadTab = new System.Windows.Forms.CheckBox();
             this.rptStartDownloadTips = new System.Windows.Forms.CheckBox();
             this.rptEndDownloadTips = new System.Windows.Forms.CheckBox();
@@ -102,13 +102,13 @@ namespace _torneVik.GameBox.UI
             this.rptRemPlayed.TabIndex = 6;
             this.rptRemPlayed.Text = "载入游戏时不显示提示";
             // 
-            // rptStartGmaeOpenIntro
+            // rptStartGameOpenIntro
             // 
-            this.rptStartGmaeOpenIntro.AutoSize = true;
-            this.rptStartGmaeOpenIntro.Location = new System.Drawing.Point(232, 12);
-            this.rptStartGmaeOpenIntro.Name = "rptStartGmaeOpenIntro";
-            this.rptStartGmaeOpenIntro.TabIndex = 7;
-            this.rptStartGmaeOpenIntro.Text = "启动游戏时不关闭导航";
+            this.rptStartGameOpenIntro.AutoSize = true;
+            this.rptStartGameOpenIntro.Location = new System.Drawing.Point(232, 12);
+            this.rptStartGameOpenIntro.Name = "rptStartGameOpenIntro";
+            this.rptStartGameOpenIntro.TabIndex = 7;
+            this.rptStartGameOpenIntro.Text = "启动游戏时不关闭导航";
             // 
             // rptLoadedCloseIntro
             // 
@@ -126,13 +126,13 @@ namespace _torneVik.GameBox.UI
             this.rptLoadedCloseStateBar.TabIndex = 9;
             this.rptLoadedCloseStateBar.Text = "游戏载入结束自动关闭状态条";
             // 
-            // rptLoadingSysteTips
+            // rptLoadingSystemTips
             // 
-            this.rptLoadingSysteTips.AutoSize = true;
-            this.rptLoadingSysteTips.Location = new System.Drawing.Point(232, 84);
-            this.rptLoadingSysteTips.Name = "rptLoadingSysteTips";
-            this.rptLoadingSysteTips.TabIndex = 10;
-            this.rptLoadingSysteTips.Text = "游戏载入时显示游戏提示";
+            this.rptLoadingSystemTips.AutoSize = true;
+            this.rptLoadingSystemTips.Location = new System.Drawing.Point(232, 84);
+            this.rptLoadingSystemTips.Name = "rptLoadingSystemTips";
+            this.rptLoadingSystemTips.TabIndex = 10;
+            this.rptLoadingSystemTips.Text = "游戏载入时显示游戏提示";
             // 
             // rptOpenDownloadTab
             // 
@@ -265,10 +265,10 @@ namespace _torneVik.GameBox.UI
             this.Controls.Add(this.rptKeysClose);
             this.Controls.Add(this.rptOpenListCloseRight);
             this.Controls.Add(this.rptRemPlayed);
-            this.Controls.Add(this.rptStartGmaeOpenIntro);
+            this.Controls.Add(this.rptStartGameOpenIntro);
             this.Controls.Add(this.rptLoadedCloseIntro);
             this.Controls.Add(this.rptLoadedCloseStateBar);
-            this.Controls.Add(this.rptLoadingSysteTips);
+            this.Controls.Add(this.rptLoadingSystemTips);
             this.Controls.Add(this.rptOpenDownloadTab);
             this.Controls.Add(this.rptStartDownloadTips);
             this.Controls.Add(this.rptEndDownloadTips);
@@ -305,10 +305,10 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.CheckBox rptKeysClose;
         private System.Windows.Forms.CheckBox rptOpenListCloseRight;
         private System.Windows.Forms.CheckBox rptRemPlayed;
-        private System.Windows.Forms.CheckBox rptStartGmaeOpenIntro;
+        private System.Windows.Forms.CheckBox rptStartGameOpenIntro;
         private System.Windows.Forms.CheckBox rptLoadedCloseIntro;
         private System.Windows.Forms.CheckBox rptLoadedCloseStateBar;
-        private System.Windows.Forms.CheckBox rptLoadingSysteTips;
+        private System.Windows.Forms.CheckBox rptLoadingSystemTips;
         private System.Windows.Forms.CheckBox rptOpenDownloadTab;
         private System.Windows.Forms.CheckBox rptStartDownloadTips;
         private System.Windows.Forms.CheckBox rptEndDownloadTips;

@@ -27,10 +27,10 @@ namespace _torneVik.GameBox.UI
             rptKeysClose.Checked = info.KeysClose;
             rptOpenListCloseRight.Checked = info.OpenListCloseRight;
             rptRemPlayed.Checked = info.RemPlayed;
-            rptStartGmaeOpenIntro.Checked = info.StartGmaeOpenIntro;
+            rptStartGameOpenIntro.Checked = info.StartGmaeOpenIntro;
             rptLoadedCloseIntro.Checked = info.LoadedCloseIntro;
             rptLoadedCloseStateBar.Checked = info.LoadedCloseStateBar;
-            rptLoadingSysteTips.Checked = info.LoadingSysteTips;
+            rptLoadingSystemTips.Checked = info.LoadingSysteTips;
             rptOpenDownloadTab.Checked = info.OpenDownloadTab;
             rptStartDownloadTips.Checked = info.StartDownloadTips;
             rptEndDownloadTips.Checked = info.EndDownloadTips;
@@ -50,10 +50,10 @@ namespace _torneVik.GameBox.UI
             info.KeysClose = rptKeysClose.Checked;
             info.OpenListCloseRight = rptOpenListCloseRight.Checked;
             info.RemPlayed = rptRemPlayed.Checked;
-            info.StartGmaeOpenIntro = rptStartGmaeOpenIntro.Checked;
+            info.StartGmaeOpenIntro = rptStartGameOpenIntro.Checked;
             info.LoadedCloseIntro = rptLoadedCloseIntro.Checked;
             info.LoadedCloseStateBar = rptLoadedCloseStateBar.Checked;
-            info.LoadingSysteTips = rptLoadingSysteTips.Checked;
+            info.LoadingSysteTips = rptLoadingSystemTips.Checked;
             info.OpenDownloadTab = rptOpenDownloadTab.Checked;
             info.StartDownloadTips = rptStartDownloadTips.Checked;
             info.EndDownloadTips = rptEndDownloadTips.Checked;
