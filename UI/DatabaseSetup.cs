@@ -10,7 +10,7 @@ namespace _torneVik.GameBox.UI
         /// Runs once before any test in this assembly.
         /// </summary>
         [AssemblyInitialize]
-        public static void IntializeAssembly(TestContext ctx)
+        public static void InitializeAssembly(TestContext ctx)
         {
             DatabaseTestClass.TestService.DeployDatabaseProject();
             // Data generation runs after deployment so it fills the freshly deployed schema.
