@@ -42,7 +42,7 @@ namespace _torneVik.GameBox.UI
         //小游戏下载
         private long fileLength;
         private long downLength;
-        private long downLenght_continue;
+        private long downLength_continue;
         private bool stopDown;
         private string localSwfPath;
 
@@ -52,7 +52,7 @@ namespace _torneVik.GameBox.UI
 
         //同步
         private bool synFaving;
-        private bool synPlyeing;
+        private bool synPlaying;
         private int lsynNum;
         private int ssynNum;
 

@@ -352,9 +352,9 @@ namespace _torneVik.GameBox.UI
                 MessageBox.Show("您还未登陆，您必须登陆之后才能与服务器同步！", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             else
             {
-                if (!synPlyeing)
+                if (!synPlaying)
                 {
-                    synPlyeing = true;
+                    synPlaying = true;
                     StateTips("正在连接服务器并同步......");
                     notifyIcon1.ShowBalloonTip(30000, "正在同步", "正在连接服务器并同步......", ToolTipIcon.Info);
                     Thread th = new Thread(SynPlayed);
@@ -366,7 +366,7 @@ namespace _torneVik.GameBox.UI
         private void PlayedSynSuccess()
         {
             StateTips(string.Empty);
-            synPlyeing = false;
+            synPlaying = false;
             MessageBox.Show("同步成功！\r\n\r\n与服务器上的最近玩过的游戏已保持一致！", "成功", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
         }
 
@@ -399,7 +399,7 @@ namespace _torneVik.GameBox.UI
             }
             catch (Exception ex)
             {
-                synPlyeing = false;
+                synPlaying = false;
                 StateTips("同步失败，请重试！");
                 Manage.LogManage log = new _torneVik.GameBox.Manage.LogManage();
                 log.writeLog(ex, Utils.GetStartPath() + "\\Log");

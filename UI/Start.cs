@@ -35,7 +35,7 @@ namespace _torneVik.GameBox.UI
             Stream ns = null;
             fileLength = 0;
             downLength = 0;
-            downLenght_continue = 0;
+            downLength_continue = 0;
             stopDown = false;
             localSwfPath = string.Empty;
             progressBar.Value = 0;
@@ -87,7 +87,7 @@ namespace _torneVik.GameBox.UI
                             return;
                         }
                         downLength += nReadSize;
-                        downLenght_continue += nReadSize;
+                        downLength_continue += nReadSize;
                         fs.Write(nbytes, 0, nReadSize);
                         nReadSize = ns.Read(nbytes, 0, 1024);
                         progressBar.Value = (int)(downLength * 100 / fileLength);
