@@ -468,11 +468,11 @@ namespace _torneVik.GameBox.UI
                 return MethodInvoke(Instance, Method, parameters);
             }
         }
-        private object InvokeChailMethod(object InstanceInvokeRequired, object Instance, string Method, object[] parameters)
+        private object InvokeChildMethod(object InstanceInvokeRequired, object Instance, string Method, object[] parameters)
         {
             if ((bool)GetPropertyValue(InstanceInvokeRequired, "InvokeRequired"))
             {
-                invokechailmethod dc = new invokechailmethod(InvokeChailMethod);
+                invokechildmethod dc = new invokechildmethod(InvokeChildMethod);
                 return this.Invoke(dc, new object[] { InstanceInvokeRequired, Instance, Method, parameters });
             }
             else
@@ -662,7 +662,7 @@ namespace _torneVik.GameBox.UI
         {
             var task = (DTask)((DataRowView)bindingSource1.Current)["Task"];
             rightMenuParameter.GameID = task.TaskData.GameID;
-            ReInstallPCGame_Theard();
+            ReInstallPCGame_Thread();
         }
 
         private void rptDownRightMenu_重新下载游戏图片_Click(object sender, EventArgs e)

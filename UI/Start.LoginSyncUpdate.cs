@@ -45,7 +45,7 @@ namespace _torneVik.GameBox.UI
         }
         private void rptLocalGameRightMenu_重新安装_Click(object sender, EventArgs e)
         {
-            ReInstallPCGame_Theard();
+            ReInstallPCGame_Thread();
         }
         private void rptLocalGameRightMenu_重新下载游戏图片_Click(object sender, EventArgs e)
         {
@@ -92,7 +92,7 @@ namespace _torneVik.GameBox.UI
             UserLoginComment(string.Empty, true);
         }
 
-        private void ClerStateTips()
+        private void ClearStateTips()
         {
             rptTips.Text = string.Empty;
         }
@@ -115,7 +115,7 @@ namespace _torneVik.GameBox.UI
 
         private void CheckUserLoginState()
         {
-            this.Invoke(new SetVisibleDelegate(ClerStateTips));
+            this.Invoke(new SetVisibleDelegate(ClearStateTips));
             _torneVik.GameBox.Config.UserInfo ui = UserConfig.GetInfo();
             if (ui.UserID == 0 || ui.UserName == string.Empty || ui.Password == string.Empty)
             {                

@@ -140,7 +140,7 @@ namespace _torneVik.GameBox.UI {
             }
             StateTips();
         }
-        private void ReInstallPCGame_Theard() {
+        private void ReInstallPCGame_Thread() {
             Thread th = new Thread(new ThreadStart(StartReInstallPCGame));
             th.Start();
         }
@@ -331,7 +331,7 @@ namespace _torneVik.GameBox.UI {
             Process.Start("http://xyx.portal.example/Users/UserGoto.aspx?" + par);
         }
         private void rptHomeCenter_FlashRightMenu_重新安装_Click(object sender, EventArgs e) {
-            ReInstallPCGame_Theard();
+            ReInstallPCGame_Thread();
         }
 
         private void rptHomeCenter_FlashRightMenu_重新下载游戏图片_Click(object sender, EventArgs e) {

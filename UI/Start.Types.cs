@@ -239,7 +239,7 @@ namespace _torneVik.GameBox.UI
         /// <param name="Method">需要执行的方法</param> 
         /// <param name="parameters">方法参数</param> 
         private delegate object invokemethod(object Instance, string Method, object[] parameters);
-        private delegate object invokechailmethod(object InstanceInvokeRequired, object Instance, string Method, object[] parameters);
+        private delegate object invokechildmethod(object InstanceInvokeRequired, object Instance, string Method, object[] parameters);
 
 
         /// <summary> 

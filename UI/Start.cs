@@ -490,7 +490,7 @@ namespace _torneVik.GameBox.UI
 
         private void rptPlayedRightMenu_重新安装_Click(object sender, EventArgs e)
         {
-            ReInstallPCGame_Theard();
+            ReInstallPCGame_Thread();
         }
 
         private void rptPlayedRightMenu_重新下载游戏图片_Click(object sender, EventArgs e)
