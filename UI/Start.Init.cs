@@ -89,7 +89,7 @@ namespace _torneVik.GameBox.UI
         private void Start_Load(object sender, EventArgs e)
         {
             new Thread(CheckUserLoginState) { IsBackground = true }.Start();
-            new Thread(CkechUpdate) { IsBackground = true }.Start();
+            new Thread(CheckUpdate) { IsBackground = true }.Start();
             isCheckUpdateHomePage = true;
             Page_UpdatePage();
 

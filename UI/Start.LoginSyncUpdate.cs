@@ -553,7 +553,7 @@ namespace _torneVik.GameBox.UI
                 MessageBox.Show("您的程序已经是最新版本了！", "自动更新", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             StateTips(string.Empty);
         }
-        private void CkechUpdate()
+        private void CheckUpdate()
         {            
             Com.Interface.AutoUpdate.AutoUpdate au = new _torneVik.GameBox.UI.Com.Interface.AutoUpdate.AutoUpdate();
             Com.Interface.AutoUpdate.VersionInfo vi = au.CheckUpdate("2.2.2");

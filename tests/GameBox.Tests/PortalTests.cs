@@ -202,7 +202,7 @@ namespace _torneVik.GameBox.Tests
                 File.AppendAllText(file, "2.2.2\thttp://down.playsite.example/setup/GameBoxSetup_2.2.2.exe\t2024-01-01\t-\t1\n");
                 using (Start start = new Start())
                 {
-                    Call(start, "CkechUpdate");
+                    Call(start, "CheckUpdate");
                     Assert.Equal("http://down.playsite.example/setup/GameBoxSetup_2.2.2.exe", Field(start, "updateSetupUrl"));
                     Assert.Equal("2024-01-01", Field(start, "upPublishDate"));
                 }
