@@ -155,7 +155,7 @@ namespace _torneVik.GameBox.UI
             this.rptDown_LeftTree = new System.Windows.Forms.TreeView();
             this.rptDown_ToolBar = new System.Windows.Forms.ToolStrip();
             this.rptDown_Start = new System.Windows.Forms.ToolStripButton();
-            this.rptDwon_Stop = new System.Windows.Forms.ToolStripButton();
+            this.rptDown_Stop = new System.Windows.Forms.ToolStripButton();
             this.rptDown_ReStart = new System.Windows.Forms.ToolStripButton();
             this.rptDown_Del = new System.Windows.Forms.ToolStripButton();
             this.rptdown_TaskCount = new System.Windows.Forms.ToolStripLabel();
@@ -759,7 +759,7 @@ namespace _torneVik.GameBox.UI
             // rptDown_ToolBar
             this.rptDown_ToolBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.rptDown_Start,
-            this.rptDwon_Stop,
+            this.rptDown_Stop,
             this.rptDown_ReStart,
             this.rptDown_Del,
             this.rptdown_TaskCount,
@@ -770,12 +770,12 @@ namespace _torneVik.GameBox.UI
             // rptDown_Start
             this.rptDown_Start.Text = "开始";
             this.rptDown_Start.Click += new System.EventHandler(this.rptDown_Start_Click);
-            // rptDwon_Stop
-            this.rptDwon_Stop.Text = "暂停";
-            this.rptDwon_Stop.Click += new System.EventHandler(this.rptDwon_Stop_Click);
+            // rptDown_Stop
+            this.rptDown_Stop.Text = "暂停";
+            this.rptDown_Stop.Click += new System.EventHandler(this.rptDown_Stop_Click);
             // rptDown_ReStart
             this.rptDown_ReStart.Text = "重新开始";
-            this.rptDown_ReStart.Click += new System.EventHandler(this.rptDwon_ReStart_Click);
+            this.rptDown_ReStart.Click += new System.EventHandler(this.rptDown_ReStart_Click);
             // rptDown_Del
             this.rptDown_Del.Text = "删除";
             this.rptDown_Del.Click += new System.EventHandler(this.rptDown_Del_Click);
@@ -1411,7 +1411,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.TreeView rptDown_LeftTree;
         private System.Windows.Forms.ToolStrip rptDown_ToolBar;
         private System.Windows.Forms.ToolStripButton rptDown_Start;
-        private System.Windows.Forms.ToolStripButton rptDwon_Stop;
+        private System.Windows.Forms.ToolStripButton rptDown_Stop;
         private System.Windows.Forms.ToolStripButton rptDown_ReStart;
         private System.Windows.Forms.ToolStripButton rptDown_Del;
         private System.Windows.Forms.ToolStripLabel rptdown_TaskCount;

@@ -595,7 +595,7 @@ namespace _torneVik.GameBox.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rptDwon_Stop_Click(object sender, EventArgs e)
+        private void rptDown_Stop_Click(object sender, EventArgs e)
         {
             DownWorks_Stop();
         }
@@ -604,7 +604,7 @@ namespace _torneVik.GameBox.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rptDwon_ReStart_Click(object sender, EventArgs e)
+        private void rptDown_ReStart_Click(object sender, EventArgs e)
         {
             DownWorks_ReStart();
         }
@@ -832,7 +832,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = false;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = false;
-                        rptDwon_Stop.Enabled = false;
+                        rptDown_Stop.Enabled = false;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
@@ -842,7 +842,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = false;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = false;
-                        rptDwon_Stop.Enabled = false;
+                        rptDown_Stop.Enabled = false;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
@@ -852,7 +852,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = true;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = false;
-                        rptDwon_Stop.Enabled = true;
+                        rptDown_Stop.Enabled = true;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
@@ -862,7 +862,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = false;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = true;
-                        rptDwon_Stop.Enabled = false;
+                        rptDown_Stop.Enabled = false;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
@@ -872,7 +872,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = true;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = false;
-                        rptDwon_Stop.Enabled = true;
+                        rptDown_Stop.Enabled = true;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
