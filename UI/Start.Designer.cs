@@ -251,12 +251,12 @@ namespace _torneVik.GameBox.UI
             this.rptHomeCenter_FlashRightMenu_重新安装 = new System.Windows.Forms.ToolStripMenuItem();
             this.rptHomeCenter_FlashRightMenu_重新下载游戏图片 = new System.Windows.Forms.ToolStripMenuItem();
             this.rptMyFavRightMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.rptMyFavRightMuen_开始游戏 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_下载 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_查看介绍 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_评论 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_删除收藏 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_发送到桌面快捷方式 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_开始游戏 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_下载 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_查看介绍 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_评论 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_删除收藏 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_发送到桌面快捷方式 = new System.Windows.Forms.ToolStripMenuItem();
             this.rptPlayedRightMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.rptPlayedRightMenu_开始玩 = new System.Windows.Forms.ToolStripMenuItem();
             this.rptPlayedRightMenu_查看介绍 = new System.Windows.Forms.ToolStripMenuItem();
@@ -1150,31 +1150,31 @@ namespace _torneVik.GameBox.UI
             this.rptHomeCenter_FlashRightMenu_重新下载游戏图片.Click += new System.EventHandler(this.rptHomeCenter_FlashRightMenu_重新下载游戏图片_Click);
             // rptMyFavRightMenu
             this.rptMyFavRightMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.rptMyFavRightMuen_开始游戏,
-            this.rptMyFavRightMuen_下载,
-            this.rptMyFavRightMuen_查看介绍,
-            this.rptMyFavRightMuen_评论,
-            this.rptMyFavRightMuen_删除收藏,
-            this.rptMyFavRightMuen_发送到桌面快捷方式});
+            this.rptMyFavRightMenu_开始游戏,
+            this.rptMyFavRightMenu_下载,
+            this.rptMyFavRightMenu_查看介绍,
+            this.rptMyFavRightMenu_评论,
+            this.rptMyFavRightMenu_删除收藏,
+            this.rptMyFavRightMenu_发送到桌面快捷方式});
             this.rptMyFavRightMenu.Name = "rptMyFavRightMenu";
-            // rptMyFavRightMuen_开始游戏
-            this.rptMyFavRightMuen_开始游戏.Text = "开始游戏";
-            this.rptMyFavRightMuen_开始游戏.Click += new System.EventHandler(this.rptMyFavRightMuen_开始游戏_Click);
-            // rptMyFavRightMuen_下载
-            this.rptMyFavRightMuen_下载.Text = "下载";
-            this.rptMyFavRightMuen_下载.Click += new System.EventHandler(this.rptMyFavRightMuen_下载_Click);
-            // rptMyFavRightMuen_查看介绍
-            this.rptMyFavRightMuen_查看介绍.Text = "查看介绍";
-            this.rptMyFavRightMuen_查看介绍.Click += new System.EventHandler(this.rptMyFavRightMuen_查看介绍_Click);
-            // rptMyFavRightMuen_评论
-            this.rptMyFavRightMuen_评论.Text = "评论";
-            this.rptMyFavRightMuen_评论.Click += new System.EventHandler(this.rptMyFavRightMuen_评论_Click);
-            // rptMyFavRightMuen_删除收藏
-            this.rptMyFavRightMuen_删除收藏.Text = "删除收藏";
-            this.rptMyFavRightMuen_删除收藏.Click += new System.EventHandler(this.rptMyFavRightMuen_删除收藏_Click);
-            // rptMyFavRightMuen_发送到桌面快捷方式
-            this.rptMyFavRightMuen_发送到桌面快捷方式.Text = "发送到桌面快捷方式";
-            this.rptMyFavRightMuen_发送到桌面快捷方式.Click += new System.EventHandler(this.rptMyFavRightMuen_发送到桌面快捷方式_Click);
+            // rptMyFavRightMenu_开始游戏
+            this.rptMyFavRightMenu_开始游戏.Text = "开始游戏";
+            this.rptMyFavRightMenu_开始游戏.Click += new System.EventHandler(this.rptMyFavRightMenu_开始游戏_Click);
+            // rptMyFavRightMenu_下载
+            this.rptMyFavRightMenu_下载.Text = "下载";
+            this.rptMyFavRightMenu_下载.Click += new System.EventHandler(this.rptMyFavRightMenu_下载_Click);
+            // rptMyFavRightMenu_查看介绍
+            this.rptMyFavRightMenu_查看介绍.Text = "查看介绍";
+            this.rptMyFavRightMenu_查看介绍.Click += new System.EventHandler(this.rptMyFavRightMenu_查看介绍_Click);
+            // rptMyFavRightMenu_评论
+            this.rptMyFavRightMenu_评论.Text = "评论";
+            this.rptMyFavRightMenu_评论.Click += new System.EventHandler(this.rptMyFavRightMenu_评论_Click);
+            // rptMyFavRightMenu_删除收藏
+            this.rptMyFavRightMenu_删除收藏.Text = "删除收藏";
+            this.rptMyFavRightMenu_删除收藏.Click += new System.EventHandler(this.rptMyFavRightMenu_删除收藏_Click);
+            // rptMyFavRightMenu_发送到桌面快捷方式
+            this.rptMyFavRightMenu_发送到桌面快捷方式.Text = "发送到桌面快捷方式";
+            this.rptMyFavRightMenu_发送到桌面快捷方式.Click += new System.EventHandler(this.rptMyFavRightMenu_发送到桌面快捷方式_Click);
             // rptPlayedRightMenu
             this.rptPlayedRightMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.rptPlayedRightMenu_开始玩,
@@ -1507,12 +1507,12 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.ToolStripMenuItem rptHomeCenter_FlashRightMenu_重新安装;
         private System.Windows.Forms.ToolStripMenuItem rptHomeCenter_FlashRightMenu_重新下载游戏图片;
         private System.Windows.Forms.ContextMenuStrip rptMyFavRightMenu;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_开始游戏;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_下载;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_查看介绍;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_评论;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_删除收藏;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_发送到桌面快捷方式;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_开始游戏;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_下载;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_查看介绍;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_评论;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_删除收藏;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_发送到桌面快捷方式;
         private System.Windows.Forms.ContextMenuStrip rptPlayedRightMenu;
         private System.Windows.Forms.ToolStripMenuItem rptPlayedRightMenu_开始玩;
         private System.Windows.Forms.ToolStripMenuItem rptPlayedRightMenu_查看介绍;

@@ -277,7 +277,7 @@ namespace _torneVik.GameBox.UI
             rptMyFavRightMenu.Show(Cursor.Position.X, Cursor.Position.Y);
         }
 
-        private void rptMyFavRightMuen_下载_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_下载_Click(object sender, EventArgs e)
         {
             if (rightMenuParameter.GameType == 1)
                 StartPlayerWeb2(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.ClassID, rightMenuParameter.ClassName, rightMenuParameter.GamePath, rightMenuParameter.SmallPic);
@@ -285,27 +285,27 @@ namespace _torneVik.GameBox.UI
                 PCGameDownload(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.GamePath, rightMenuParameter.SmallPic);
         }
 
-        private void rptMyFavRightMuen_开始游戏_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_开始游戏_Click(object sender, EventArgs e)
         {
             StartGame_Menu();
         }
 
-        private void rptMyFavRightMuen_查看介绍_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_查看介绍_Click(object sender, EventArgs e)
         {
             OpenIntro(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.ClassID, rightMenuParameter.GameType, rightMenuParameter.GamePath, rightMenuParameter.SmallPic);
         }
 
-        private void rptMyFavRightMuen_评论_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_评论_Click(object sender, EventArgs e)
         {
             OpenComment(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.GameType);
         }
 
-        private void rptMyFavRightMuen_删除收藏_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_删除收藏_Click(object sender, EventArgs e)
         {
             DeleteFav();
         }
 
-        private void rptMyFavRightMuen_发送到桌面快捷方式_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_发送到桌面快捷方式_Click(object sender, EventArgs e)
         {
             CreateShortcutToDesktop(rightMenuParameter);
         }
