@@ -115,7 +115,7 @@ namespace _torneVik.GameBox.UI
             this.rptHomeTop_ImgView = new System.Windows.Forms.Button();
             this.rptHomeTop_TxtView = new System.Windows.Forms.Button();
             this.rptWebGameTop = new System.Windows.Forms.Button();
-            this.rptHomeCenter_SearckKey = new System.Windows.Forms.TextBox();
+            this.rptHomeCenter_SearchKey = new System.Windows.Forms.TextBox();
             this.rptHomeCenter_SearchType0 = new System.Windows.Forms.RadioButton();
             this.rptHomeCenter_SearchType1 = new System.Windows.Forms.RadioButton();
             this.rptHomeCenter_SearchType2 = new System.Windows.Forms.RadioButton();
@@ -136,7 +136,7 @@ namespace _torneVik.GameBox.UI
             this.rptTabPage_Played = new System.Windows.Forms.TabPage();
             this.rptWebBrowser_Played = new _torneVik.GameBox.Control.HJLWebBrowser();
             this.rptPlayed_pictureBox = new System.Windows.Forms.PictureBox();
-            this.rptPlayd_LeftPanel = new System.Windows.Forms.Panel();
+            this.rptPlayed_LeftPanel = new System.Windows.Forms.Panel();
             this.rptPlayedTree = new System.Windows.Forms.TreeView();
             this.rptTabPage_Down = new System.Windows.Forms.TabPage();
             this.gv_download = new _torneVik.GameBox.Control.GridLineDataGridView();
@@ -168,7 +168,7 @@ namespace _torneVik.GameBox.UI
             this.rptFlashLoading_panel = new System.Windows.Forms.Panel();
             this.rptFlash_progressBar = new System.Windows.Forms.ProgressBar();
             this.rptFlashLoading = new System.Windows.Forms.Label();
-            this.rptDwonloadUrl = new System.Windows.Forms.Label();
+            this.rptDownloadUrl = new System.Windows.Forms.Label();
             this.rptGameName = new System.Windows.Forms.Label();
             this.rptSavePath = new System.Windows.Forms.Label();
             this.rptFlashPlayerRight = new System.Windows.Forms.Panel();
@@ -179,7 +179,7 @@ namespace _torneVik.GameBox.UI
             this.rptTips = new System.Windows.Forms.Label();
             this.rptState_progressBar_panel = new System.Windows.Forms.Panel();
             this.rptState_progressBar = new System.Windows.Forms.ProgressBar();
-            this.rptStaterBarDownloadTips = new System.Windows.Forms.Label();
+            this.rptStatusBarDownloadTips = new System.Windows.Forms.Label();
             this.rptStatePanel_AlLogin = new System.Windows.Forms.FlowLayoutPanel();
             this.rptState_UserName = new System.Windows.Forms.LinkLabel();
             this.rptStatePanel_NoLogin = new System.Windows.Forms.FlowLayoutPanel();
@@ -520,7 +520,7 @@ namespace _torneVik.GameBox.UI
             this.rptHomeTop.Controls.Add(this.rptHomeTop_ImgView);
             this.rptHomeTop.Controls.Add(this.rptHomeTop_TxtView);
             this.rptHomeTop.Controls.Add(this.rptWebGameTop);
-            this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearckKey);
+            this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearchKey);
             this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearchType0);
             this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearchType1);
             this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearchType2);
@@ -557,13 +557,13 @@ namespace _torneVik.GameBox.UI
             this.rptWebGameTop.Name = "rptWebGameTop";
             this.rptWebGameTop.Text = "网页游戏排行";
             this.rptWebGameTop.Click += new System.EventHandler(this.rptWebGameTop_Click);
-            // rptHomeCenter_SearckKey
-            this.rptHomeCenter_SearckKey.ForeColor = System.Drawing.Color.Gray;
-            this.rptHomeCenter_SearckKey.Name = "rptHomeCenter_SearckKey";
-            this.rptHomeCenter_SearckKey.Size = new System.Drawing.Size(150, 21);
-            this.rptHomeCenter_SearckKey.Text = "请输入关键词...";
-            this.rptHomeCenter_SearckKey.Enter += new System.EventHandler(this.rptHomeCenter_SearckKey_Enter);
-            this.rptHomeCenter_SearckKey.Leave += new System.EventHandler(this.rptHomeCenter_SearckKey_Leave);
+            // rptHomeCenter_SearchKey
+            this.rptHomeCenter_SearchKey.ForeColor = System.Drawing.Color.Gray;
+            this.rptHomeCenter_SearchKey.Name = "rptHomeCenter_SearchKey";
+            this.rptHomeCenter_SearchKey.Size = new System.Drawing.Size(150, 21);
+            this.rptHomeCenter_SearchKey.Text = "请输入关键词...";
+            this.rptHomeCenter_SearchKey.Enter += new System.EventHandler(this.rptHomeCenter_SearchKey_Enter);
+            this.rptHomeCenter_SearchKey.Leave += new System.EventHandler(this.rptHomeCenter_SearchKey_Leave);
             // rptHomeCenter_SearchType0
             this.rptHomeCenter_SearchType0.AutoSize = true;
             this.rptHomeCenter_SearchType0.Checked = true;
@@ -668,7 +668,7 @@ namespace _torneVik.GameBox.UI
             // rptTabPage_Played
             this.rptTabPage_Played.Controls.Add(this.rptWebBrowser_Played);
             this.rptTabPage_Played.Controls.Add(this.rptPlayed_pictureBox);
-            this.rptTabPage_Played.Controls.Add(this.rptPlayd_LeftPanel);
+            this.rptTabPage_Played.Controls.Add(this.rptPlayed_LeftPanel);
             this.rptTabPage_Played.Name = "rptTabPage_Played";
             this.rptTabPage_Played.Text = "玩过的游戏";
             // rptWebBrowser_Played
@@ -681,11 +681,11 @@ namespace _torneVik.GameBox.UI
             this.rptPlayed_pictureBox.Name = "rptPlayed_pictureBox";
             this.rptPlayed_pictureBox.Size = new System.Drawing.Size(10, 400);
             this.rptPlayed_pictureBox.Click += new System.EventHandler(this.rptPlayed_pictureBox_Click);
-            // rptPlayd_LeftPanel
-            this.rptPlayd_LeftPanel.Controls.Add(this.rptPlayedTree);
-            this.rptPlayd_LeftPanel.Dock = System.Windows.Forms.DockStyle.Left;
-            this.rptPlayd_LeftPanel.Name = "rptPlayd_LeftPanel";
-            this.rptPlayd_LeftPanel.Size = new System.Drawing.Size(150, 400);
+            // rptPlayed_LeftPanel
+            this.rptPlayed_LeftPanel.Controls.Add(this.rptPlayedTree);
+            this.rptPlayed_LeftPanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.rptPlayed_LeftPanel.Name = "rptPlayed_LeftPanel";
+            this.rptPlayed_LeftPanel.Size = new System.Drawing.Size(150, 400);
             // rptPlayedTree
             this.rptPlayedTree.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rptPlayedTree.Name = "rptPlayedTree";
@@ -803,7 +803,7 @@ namespace _torneVik.GameBox.UI
             // rptFlashLoading_panel
             this.rptFlashLoading_panel.Controls.Add(this.rptFlash_progressBar);
             this.rptFlashLoading_panel.Controls.Add(this.rptFlashLoading);
-            this.rptFlashLoading_panel.Controls.Add(this.rptDwonloadUrl);
+            this.rptFlashLoading_panel.Controls.Add(this.rptDownloadUrl);
             this.rptFlashLoading_panel.Controls.Add(this.rptGameName);
             this.rptFlashLoading_panel.Controls.Add(this.rptSavePath);
             this.rptFlashLoading_panel.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -817,9 +817,9 @@ namespace _torneVik.GameBox.UI
             this.rptFlashLoading.Dock = System.Windows.Forms.DockStyle.Top;
             this.rptFlashLoading.Name = "rptFlashLoading";
             this.rptFlashLoading.Text = "准备...";
-            // rptDwonloadUrl
-            this.rptDwonloadUrl.Name = "rptDwonloadUrl";
-            this.rptDwonloadUrl.Visible = false;
+            // rptDownloadUrl
+            this.rptDownloadUrl.Name = "rptDownloadUrl";
+            this.rptDownloadUrl.Visible = false;
             // rptGameName
             this.rptGameName.Name = "rptGameName";
             this.rptGameName.Visible = false;
@@ -840,7 +840,7 @@ namespace _torneVik.GameBox.UI
             // rptStatusBar
             this.rptStatusBar.Controls.Add(this.rptState_Tips_panel);
             this.rptStatusBar.Controls.Add(this.rptState_progressBar_panel);
-            this.rptStatusBar.Controls.Add(this.rptStaterBarDownloadTips);
+            this.rptStatusBar.Controls.Add(this.rptStatusBarDownloadTips);
             this.rptStatusBar.Controls.Add(this.rptStatePanel_AlLogin);
             this.rptStatusBar.Controls.Add(this.rptStatePanel_NoLogin);
             this.rptStatusBar.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -863,11 +863,11 @@ namespace _torneVik.GameBox.UI
             // rptState_progressBar
             this.rptState_progressBar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rptState_progressBar.Name = "rptState_progressBar";
-            // rptStaterBarDownloadTips
-            this.rptStaterBarDownloadTips.AutoSize = true;
-            this.rptStaterBarDownloadTips.Dock = System.Windows.Forms.DockStyle.Right;
-            this.rptStaterBarDownloadTips.Name = "rptStaterBarDownloadTips";
-            this.rptStaterBarDownloadTips.Visible = false;
+            // rptStatusBarDownloadTips
+            this.rptStatusBarDownloadTips.AutoSize = true;
+            this.rptStatusBarDownloadTips.Dock = System.Windows.Forms.DockStyle.Right;
+            this.rptStatusBarDownloadTips.Name = "rptStatusBarDownloadTips";
+            this.rptStatusBarDownloadTips.Visible = false;
             // rptStatePanel_AlLogin
             this.rptStatePanel_AlLogin.AutoSize = true;
             this.rptStatePanel_AlLogin.Controls.Add(this.rptState_UserName);
@@ -1371,7 +1371,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.Button rptHomeTop_ImgView;
         private System.Windows.Forms.Button rptHomeTop_TxtView;
         private System.Windows.Forms.Button rptWebGameTop;
-        private System.Windows.Forms.TextBox rptHomeCenter_SearckKey;
+        private System.Windows.Forms.TextBox rptHomeCenter_SearchKey;
         private System.Windows.Forms.RadioButton rptHomeCenter_SearchType0;
         private System.Windows.Forms.RadioButton rptHomeCenter_SearchType1;
         private System.Windows.Forms.RadioButton rptHomeCenter_SearchType2;
@@ -1392,7 +1392,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.TabPage rptTabPage_Played;
         private _torneVik.GameBox.Control.HJLWebBrowser rptWebBrowser_Played;
         private System.Windows.Forms.PictureBox rptPlayed_pictureBox;
-        private System.Windows.Forms.Panel rptPlayd_LeftPanel;
+        private System.Windows.Forms.Panel rptPlayed_LeftPanel;
         private System.Windows.Forms.TreeView rptPlayedTree;
         private System.Windows.Forms.TabPage rptTabPage_Down;
         private _torneVik.GameBox.Control.GridLineDataGridView gv_download;
@@ -1424,7 +1424,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.Panel rptFlashLoading_panel;
         private System.Windows.Forms.ProgressBar rptFlash_progressBar;
         private System.Windows.Forms.Label rptFlashLoading;
-        private System.Windows.Forms.Label rptDwonloadUrl;
+        private System.Windows.Forms.Label rptDownloadUrl;
         private System.Windows.Forms.Label rptGameName;
         private System.Windows.Forms.Label rptSavePath;
         private System.Windows.Forms.Panel rptFlashPlayerRight;
@@ -1435,7 +1435,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.Label rptTips;
         private System.Windows.Forms.Panel rptState_progressBar_panel;
         private System.Windows.Forms.ProgressBar rptState_progressBar;
-        private System.Windows.Forms.Label rptStaterBarDownloadTips;
+        private System.Windows.Forms.Label rptStatusBarDownloadTips;
         private System.Windows.Forms.FlowLayoutPanel rptStatePanel_AlLogin;
         private System.Windows.Forms.LinkLabel rptState_UserName;
         private System.Windows.Forms.FlowLayoutPanel rptStatePanel_NoLogin;

@@ -415,13 +415,13 @@ namespace _torneVik.GameBox.UI
             rptdown_AllSpeed.Text = "当前速度：" + speed + "/秒";
             if (speed != "0")
             {
-                rptStaterBarDownloadTips.Visible = true;
-                rptStaterBarDownloadTips.Text = string.Format("下载任务：{0}/{1}  速度：{2}/秒",
+                rptStatusBarDownloadTips.Visible = true;
+                rptStatusBarDownloadTips.Text = string.Format("下载任务：{0}/{1}  速度：{2}/秒",
                     m_Download.TaskMag.TaskListControl.CompletedTaskList.Count, m_Download.TaskMag.TaskList.Count, speed);
             }
             else
             {
-                rptStaterBarDownloadTips.Visible = false;
+                rptStatusBarDownloadTips.Visible = false;
             }
         }
         /// <summary>

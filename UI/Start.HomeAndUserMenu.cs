@@ -165,12 +165,12 @@ namespace _torneVik.GameBox.UI
 
         private void rptHomeCenter_SearchComment_Click(object sender, EventArgs e)
         {
-            string skey = rptHomeCenter_SearckKey.Text.Trim();
+            string skey = rptHomeCenter_SearchKey.Text.Trim();
             if (skey == string.Empty || skey == "请输入关键词...")
             {
                 MessageBox.Show("请输入关键词！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                rptHomeCenter_SearckKey.Text = "";
-                rptHomeCenter_SearckKey.Focus();
+                rptHomeCenter_SearchKey.Text = "";
+                rptHomeCenter_SearchKey.Focus();
             }
             else
             {
@@ -184,7 +184,7 @@ namespace _torneVik.GameBox.UI
 
         public void SetSearchKeyword(string key)
         {
-            rptHomeCenter_SearckKey.Text = key;
+            rptHomeCenter_SearchKey.Text = key;
         }
 
         private void rptDown_ShowLeft_Click(object sender, EventArgs e)
@@ -326,15 +326,15 @@ namespace _torneVik.GameBox.UI
         private void rptPlayed_pictureBox_Click(object sender, EventArgs e)
         {
             if (rptPlayed_pictureBox.Image != null) rptPlayed_pictureBox.Image.Dispose();
-            if (rptPlayd_LeftPanel.Visible)
+            if (rptPlayed_LeftPanel.Visible)
             {
                 rptPlayed_pictureBox.Image = Image.FromFile(Utils.GetStartPath() + "/Skins/Black/right.gif");
-                rptPlayd_LeftPanel.Visible = false;
+                rptPlayed_LeftPanel.Visible = false;
             }
             else
             {
                 rptPlayed_pictureBox.Image = Image.FromFile(Utils.GetStartPath() + "/Skins/Black/left.gif");
-                rptPlayd_LeftPanel.Visible = true;
+                rptPlayed_LeftPanel.Visible = true;
             }
         }
 

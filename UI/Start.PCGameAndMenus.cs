@@ -642,18 +642,18 @@ namespace _torneVik.GameBox.UI {
         private void rptwebBrowser_Center_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {
         }
 
-        private void rptHomeCenter_SearckKey_Enter(object sender, EventArgs e) {
+        private void rptHomeCenter_SearchKey_Enter(object sender, EventArgs e) {
             this.AcceptButton = rptHomeCenter_SearchComment;
-            if (rptHomeCenter_SearckKey.Text.Trim() == "请输入关键词...") {
-                rptHomeCenter_SearckKey.Text = "";
-                rptHomeCenter_SearckKey.ForeColor = Color.Black;
+            if (rptHomeCenter_SearchKey.Text.Trim() == "请输入关键词...") {
+                rptHomeCenter_SearchKey.Text = "";
+                rptHomeCenter_SearchKey.ForeColor = Color.Black;
             }
         }
 
-        private void rptHomeCenter_SearckKey_Leave(object sender, EventArgs e) {
-            if (rptHomeCenter_SearckKey.Text.Trim() == string.Empty) {
-                rptHomeCenter_SearckKey.ForeColor = Color.Gray;
-                rptHomeCenter_SearckKey.Text = "请输入关键词...";          
+        private void rptHomeCenter_SearchKey_Leave(object sender, EventArgs e) {
+            if (rptHomeCenter_SearchKey.Text.Trim() == string.Empty) {
+                rptHomeCenter_SearchKey.ForeColor = Color.Gray;
+                rptHomeCenter_SearchKey.Text = "请输入关键词...";          
             }
         }
     }

@@ -97,7 +97,7 @@ namespace _torneVik.GameBox.UI
             //每个小游戏一个目录(删除本地小游戏时删除其所在目录)
             string savePath = new LocalGameManage().GetLocalGamePath() + "\\小游戏\\" + gameID;
             Directory.CreateDirectory(savePath);
-            rptDwonloadUrl.Text = gameUrl;
+            rptDownloadUrl.Text = gameUrl;
             rptGameName.Text = gameName;
             rptSavePath.Text = savePath;
 

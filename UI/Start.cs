@@ -177,7 +177,7 @@ namespace _torneVik.GameBox.UI
 
         private void StartPlayerDownload()
         {
-            string pageUrl = rptDwonloadUrl.Text;
+            string pageUrl = rptDownloadUrl.Text;
             int lastIndex = pageUrl.LastIndexOf('/');
             string fileName = pageUrl.Substring(lastIndex + 1, pageUrl.Length - lastIndex - 1);
             fileName = rptGameName.Text + "." + _torneVik.GameBox.Common.Utils.GetFileSuffix(fileName);
