@@ -49,16 +49,16 @@ namespace _torneVik.GameBox.UI
             string fileName = gameFilePath + Path.GetFileName(gameName.Replace('\\', '/')) + "." + Utils.GetFileSuffix(gameUrl);
 
             //游戏任务数据
-            DTaskData taskDate = new DTaskData();
-            taskDate.Name = gameName;
-            taskDate.GameID = gameID;
-            taskDate.TaskType = "单机游戏";
-            taskDate.SaveMode = true;
-            taskDate.Location = new ResourceLocation() { URL = gameUrl };
-            taskDate.GameSmallPic = smallPic;
-            taskDate.FileName = fileName;
+            DTaskData taskData = new DTaskData();
+            taskData.Name = gameName;
+            taskData.GameID = gameID;
+            taskData.TaskType = "单机游戏";
+            taskData.SaveMode = true;
+            taskData.Location = new ResourceLocation() { URL = gameUrl };
+            taskData.GameSmallPic = smallPic;
+            taskData.FileName = fileName;
 
-            DownloadTaskAdd(taskDate);
+            DownloadTaskAdd(taskData);
             this.notifyIcon1.ShowBalloonTip(3, "艾克游戏盒", "《" + gameName + "》已添加到下载队列", ToolTipIcon.Info);
         }
         /// <summary>
@@ -317,7 +317,7 @@ namespace _torneVik.GameBox.UI
         private void timer2_Tick_1(object sender, EventArgs e)
         {
             DTask task;
-            double lbsped;
+            double progress;
             if (treeStateInt < 3)
             {
                 downAllSpeed = 0;
@@ -330,12 +330,12 @@ namespace _torneVik.GameBox.UI
 
                     task.Speed = task.DownloadSize - task.UpDownloadSize;
                     task.UpDownloadSize = task.DownloadSize;
-                    lbsped = 0;
+                    progress = 0;
                     if (task.DownloadSize != 0)
-                        lbsped = Convert.ToDouble(task.DownloadSize) / Convert.ToDouble(task.TaskData.FileSize) * 100;
-                    task.ProgressBar = lbsped;
+                        progress = Convert.ToDouble(task.DownloadSize) / Convert.ToDouble(task.TaskData.FileSize) * 100;
+                    task.ProgressBar = progress;
 
-                    item["ProgressBar"] = lbsped;
+                    item["ProgressBar"] = progress;
                     item["Size"] = Utils.FormatBytesStr(task.DownloadSize, false) + "/" + Utils.FormatBytesStr(task.Size, false);
                     item["Speed"] = Utils.FormatBytesStr(task.Speed) + "/秒";
                     item["TimeSpent"] = new TimeSpan(0, 0, 0, Convert.ToInt32(task.TimeSpent));
