@@ -21,8 +21,7 @@ namespace _torneVik.GameBox.UI {
             DTask task = m_Download.TaskMag.SearchGameID(gameID);
             if (task == null) return;
 
-            string operation = type;
-            switch (operation) {
+            switch (type) {
                 case "start": DownWorks_Start(task); break;
                 case "stop": DownWorks_Stop(task); break;
                 case "delete": DownWorks_Del(task); break;
