@@ -196,21 +196,21 @@ namespace _torneVik.GameBox.UI
         {
             string Template = string.Empty;
             string Content = string.Empty;
-            string @where = string.Empty;
+            string where = string.Empty;
             switch (type)
             {
                 case 1:
                     Template = MyFav.FlashTemplate();
                     Content = MyFav.FlashContent();
-                    @where = "GameType = 1";
+                    where = "GameType = 1";
                     break;
                 case 2:
                     Template = MyFav.PCTemplate();
                     Content = MyFav.PCContent();
-                    @where = "GameType = 2";
+                    where = "GameType = 2";
                     break;
             }
-            DataTable dt = new FavDAO().GetList(100, @where, "CTime desc");
+            DataTable dt = new FavDAO().GetList(100, where, "CTime desc");
             int rowIndex = 0;
             StringBuilder html = new StringBuilder();
 
@@ -367,18 +367,18 @@ namespace _torneVik.GameBox.UI
         {
             string Template = string.Empty;
             string Content = string.Empty;
-            string @where = string.Empty;
+            string where = string.Empty;
             string title = string.Empty;
             switch (playedopentype)
             {
                 case 1:
-                    @where = "GameType = 1";
+                    where = "GameType = 1";
                     Template = Played.FlashTemplate();
                     Content = Played.FlashContent();
                     title = "小游戏";
                     break;
                 case 2:
-                    @where = "GameType = 2";
+                    where = "GameType = 2";
                     Template = Played.PCTemplate();
                     Content = Played.PCContent();
                     title = "单机游戏";
@@ -387,15 +387,15 @@ namespace _torneVik.GameBox.UI
             switch (playedopentime)
             {
                 case 2:
-                    @where += " And LastTime >= #" + System.DateTime.Now.AddDays(-7) + "#";
+                    where += " And LastTime >= #" + System.DateTime.Now.AddDays(-7) + "#";
                     title = "一周内玩过的" + title;
                     break;
                 case 3:
-                    @where += " And LastTime <= #" + System.DateTime.Now.AddDays(-7) + "#";
+                    where += " And LastTime <= #" + System.DateTime.Now.AddDays(-7) + "#";
                     title = "一周前玩过的" + title;
                     break;
             }
-            DataTable dt = new PlayedGameDAO().GetList(50, @where, "LastTime desc");
+            DataTable dt = new PlayedGameDAO().GetList(50, where, "LastTime desc");
             int rowIndex = 0;
             StringBuilder html = new StringBuilder();
 
