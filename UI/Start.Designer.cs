@@ -115,7 +115,7 @@ namespace _torneVik.GameBox.UI
             this.rptHomeTop_ImgView = new System.Windows.Forms.Button();
             this.rptHomeTop_TxtView = new System.Windows.Forms.Button();
             this.rptWebGameTop = new System.Windows.Forms.Button();
-            this.rptHomeCenter_SearckKey = new System.Windows.Forms.TextBox();
+            this.rptHomeCenter_SearchKey = new System.Windows.Forms.TextBox();
             this.rptHomeCenter_SearchType0 = new System.Windows.Forms.RadioButton();
             this.rptHomeCenter_SearchType1 = new System.Windows.Forms.RadioButton();
             this.rptHomeCenter_SearchType2 = new System.Windows.Forms.RadioButton();
@@ -136,7 +136,7 @@ namespace _torneVik.GameBox.UI
             this.rptTabPage_Played = new System.Windows.Forms.TabPage();
             this.rptWebBrowser_Played = new _torneVik.GameBox.Control.HJLWebBrowser();
             this.rptPlayed_pictureBox = new System.Windows.Forms.PictureBox();
-            this.rptPlayd_LeftPanel = new System.Windows.Forms.Panel();
+            this.rptPlayed_LeftPanel = new System.Windows.Forms.Panel();
             this.rptPlayedTree = new System.Windows.Forms.TreeView();
             this.rptTabPage_Down = new System.Windows.Forms.TabPage();
             this.gv_download = new _torneVik.GameBox.Control.GridLineDataGridView();
@@ -155,7 +155,7 @@ namespace _torneVik.GameBox.UI
             this.rptDown_LeftTree = new System.Windows.Forms.TreeView();
             this.rptDown_ToolBar = new System.Windows.Forms.ToolStrip();
             this.rptDown_Start = new System.Windows.Forms.ToolStripButton();
-            this.rptDwon_Stop = new System.Windows.Forms.ToolStripButton();
+            this.rptDown_Stop = new System.Windows.Forms.ToolStripButton();
             this.rptDown_ReStart = new System.Windows.Forms.ToolStripButton();
             this.rptDown_Del = new System.Windows.Forms.ToolStripButton();
             this.rptdown_TaskCount = new System.Windows.Forms.ToolStripLabel();
@@ -168,7 +168,7 @@ namespace _torneVik.GameBox.UI
             this.rptFlashLoading_panel = new System.Windows.Forms.Panel();
             this.rptFlash_progressBar = new System.Windows.Forms.ProgressBar();
             this.rptFlashLoading = new System.Windows.Forms.Label();
-            this.rptDwonloadUrl = new System.Windows.Forms.Label();
+            this.rptDownloadUrl = new System.Windows.Forms.Label();
             this.rptGameName = new System.Windows.Forms.Label();
             this.rptSavePath = new System.Windows.Forms.Label();
             this.rptFlashPlayerRight = new System.Windows.Forms.Panel();
@@ -179,7 +179,7 @@ namespace _torneVik.GameBox.UI
             this.rptTips = new System.Windows.Forms.Label();
             this.rptState_progressBar_panel = new System.Windows.Forms.Panel();
             this.rptState_progressBar = new System.Windows.Forms.ProgressBar();
-            this.rptStaterBarDownloadTips = new System.Windows.Forms.Label();
+            this.rptStatusBarDownloadTips = new System.Windows.Forms.Label();
             this.rptStatePanel_AlLogin = new System.Windows.Forms.FlowLayoutPanel();
             this.rptState_UserName = new System.Windows.Forms.LinkLabel();
             this.rptStatePanel_NoLogin = new System.Windows.Forms.FlowLayoutPanel();
@@ -251,12 +251,12 @@ namespace _torneVik.GameBox.UI
             this.rptHomeCenter_FlashRightMenu_重新安装 = new System.Windows.Forms.ToolStripMenuItem();
             this.rptHomeCenter_FlashRightMenu_重新下载游戏图片 = new System.Windows.Forms.ToolStripMenuItem();
             this.rptMyFavRightMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.rptMyFavRightMuen_开始游戏 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_下载 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_查看介绍 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_评论 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_删除收藏 = new System.Windows.Forms.ToolStripMenuItem();
-            this.rptMyFavRightMuen_发送到桌面快捷方式 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_开始游戏 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_下载 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_查看介绍 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_评论 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_删除收藏 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rptMyFavRightMenu_发送到桌面快捷方式 = new System.Windows.Forms.ToolStripMenuItem();
             this.rptPlayedRightMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.rptPlayedRightMenu_开始玩 = new System.Windows.Forms.ToolStripMenuItem();
             this.rptPlayedRightMenu_查看介绍 = new System.Windows.Forms.ToolStripMenuItem();
@@ -520,7 +520,7 @@ namespace _torneVik.GameBox.UI
             this.rptHomeTop.Controls.Add(this.rptHomeTop_ImgView);
             this.rptHomeTop.Controls.Add(this.rptHomeTop_TxtView);
             this.rptHomeTop.Controls.Add(this.rptWebGameTop);
-            this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearckKey);
+            this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearchKey);
             this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearchType0);
             this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearchType1);
             this.rptHomeTop.Controls.Add(this.rptHomeCenter_SearchType2);
@@ -557,13 +557,13 @@ namespace _torneVik.GameBox.UI
             this.rptWebGameTop.Name = "rptWebGameTop";
             this.rptWebGameTop.Text = "网页游戏排行";
             this.rptWebGameTop.Click += new System.EventHandler(this.rptWebGameTop_Click);
-            // rptHomeCenter_SearckKey
-            this.rptHomeCenter_SearckKey.ForeColor = System.Drawing.Color.Gray;
-            this.rptHomeCenter_SearckKey.Name = "rptHomeCenter_SearckKey";
-            this.rptHomeCenter_SearckKey.Size = new System.Drawing.Size(150, 21);
-            this.rptHomeCenter_SearckKey.Text = "请输入关键词...";
-            this.rptHomeCenter_SearckKey.Enter += new System.EventHandler(this.rptHomeCenter_SearckKey_Enter);
-            this.rptHomeCenter_SearckKey.Leave += new System.EventHandler(this.rptHomeCenter_SearckKey_Leave);
+            // rptHomeCenter_SearchKey
+            this.rptHomeCenter_SearchKey.ForeColor = System.Drawing.Color.Gray;
+            this.rptHomeCenter_SearchKey.Name = "rptHomeCenter_SearchKey";
+            this.rptHomeCenter_SearchKey.Size = new System.Drawing.Size(150, 21);
+            this.rptHomeCenter_SearchKey.Text = "请输入关键词...";
+            this.rptHomeCenter_SearchKey.Enter += new System.EventHandler(this.rptHomeCenter_SearchKey_Enter);
+            this.rptHomeCenter_SearchKey.Leave += new System.EventHandler(this.rptHomeCenter_SearchKey_Leave);
             // rptHomeCenter_SearchType0
             this.rptHomeCenter_SearchType0.AutoSize = true;
             this.rptHomeCenter_SearchType0.Checked = true;
@@ -668,7 +668,7 @@ namespace _torneVik.GameBox.UI
             // rptTabPage_Played
             this.rptTabPage_Played.Controls.Add(this.rptWebBrowser_Played);
             this.rptTabPage_Played.Controls.Add(this.rptPlayed_pictureBox);
-            this.rptTabPage_Played.Controls.Add(this.rptPlayd_LeftPanel);
+            this.rptTabPage_Played.Controls.Add(this.rptPlayed_LeftPanel);
             this.rptTabPage_Played.Name = "rptTabPage_Played";
             this.rptTabPage_Played.Text = "玩过的游戏";
             // rptWebBrowser_Played
@@ -681,11 +681,11 @@ namespace _torneVik.GameBox.UI
             this.rptPlayed_pictureBox.Name = "rptPlayed_pictureBox";
             this.rptPlayed_pictureBox.Size = new System.Drawing.Size(10, 400);
             this.rptPlayed_pictureBox.Click += new System.EventHandler(this.rptPlayed_pictureBox_Click);
-            // rptPlayd_LeftPanel
-            this.rptPlayd_LeftPanel.Controls.Add(this.rptPlayedTree);
-            this.rptPlayd_LeftPanel.Dock = System.Windows.Forms.DockStyle.Left;
-            this.rptPlayd_LeftPanel.Name = "rptPlayd_LeftPanel";
-            this.rptPlayd_LeftPanel.Size = new System.Drawing.Size(150, 400);
+            // rptPlayed_LeftPanel
+            this.rptPlayed_LeftPanel.Controls.Add(this.rptPlayedTree);
+            this.rptPlayed_LeftPanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.rptPlayed_LeftPanel.Name = "rptPlayed_LeftPanel";
+            this.rptPlayed_LeftPanel.Size = new System.Drawing.Size(150, 400);
             // rptPlayedTree
             this.rptPlayedTree.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rptPlayedTree.Name = "rptPlayedTree";
@@ -759,7 +759,7 @@ namespace _torneVik.GameBox.UI
             // rptDown_ToolBar
             this.rptDown_ToolBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.rptDown_Start,
-            this.rptDwon_Stop,
+            this.rptDown_Stop,
             this.rptDown_ReStart,
             this.rptDown_Del,
             this.rptdown_TaskCount,
@@ -770,12 +770,12 @@ namespace _torneVik.GameBox.UI
             // rptDown_Start
             this.rptDown_Start.Text = "开始";
             this.rptDown_Start.Click += new System.EventHandler(this.rptDown_Start_Click);
-            // rptDwon_Stop
-            this.rptDwon_Stop.Text = "暂停";
-            this.rptDwon_Stop.Click += new System.EventHandler(this.rptDwon_Stop_Click);
+            // rptDown_Stop
+            this.rptDown_Stop.Text = "暂停";
+            this.rptDown_Stop.Click += new System.EventHandler(this.rptDown_Stop_Click);
             // rptDown_ReStart
             this.rptDown_ReStart.Text = "重新开始";
-            this.rptDown_ReStart.Click += new System.EventHandler(this.rptDwon_ReStart_Click);
+            this.rptDown_ReStart.Click += new System.EventHandler(this.rptDown_ReStart_Click);
             // rptDown_Del
             this.rptDown_Del.Text = "删除";
             this.rptDown_Del.Click += new System.EventHandler(this.rptDown_Del_Click);
@@ -803,7 +803,7 @@ namespace _torneVik.GameBox.UI
             // rptFlashLoading_panel
             this.rptFlashLoading_panel.Controls.Add(this.rptFlash_progressBar);
             this.rptFlashLoading_panel.Controls.Add(this.rptFlashLoading);
-            this.rptFlashLoading_panel.Controls.Add(this.rptDwonloadUrl);
+            this.rptFlashLoading_panel.Controls.Add(this.rptDownloadUrl);
             this.rptFlashLoading_panel.Controls.Add(this.rptGameName);
             this.rptFlashLoading_panel.Controls.Add(this.rptSavePath);
             this.rptFlashLoading_panel.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -817,9 +817,9 @@ namespace _torneVik.GameBox.UI
             this.rptFlashLoading.Dock = System.Windows.Forms.DockStyle.Top;
             this.rptFlashLoading.Name = "rptFlashLoading";
             this.rptFlashLoading.Text = "准备...";
-            // rptDwonloadUrl
-            this.rptDwonloadUrl.Name = "rptDwonloadUrl";
-            this.rptDwonloadUrl.Visible = false;
+            // rptDownloadUrl
+            this.rptDownloadUrl.Name = "rptDownloadUrl";
+            this.rptDownloadUrl.Visible = false;
             // rptGameName
             this.rptGameName.Name = "rptGameName";
             this.rptGameName.Visible = false;
@@ -840,7 +840,7 @@ namespace _torneVik.GameBox.UI
             // rptStatusBar
             this.rptStatusBar.Controls.Add(this.rptState_Tips_panel);
             this.rptStatusBar.Controls.Add(this.rptState_progressBar_panel);
-            this.rptStatusBar.Controls.Add(this.rptStaterBarDownloadTips);
+            this.rptStatusBar.Controls.Add(this.rptStatusBarDownloadTips);
             this.rptStatusBar.Controls.Add(this.rptStatePanel_AlLogin);
             this.rptStatusBar.Controls.Add(this.rptStatePanel_NoLogin);
             this.rptStatusBar.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -863,11 +863,11 @@ namespace _torneVik.GameBox.UI
             // rptState_progressBar
             this.rptState_progressBar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rptState_progressBar.Name = "rptState_progressBar";
-            // rptStaterBarDownloadTips
-            this.rptStaterBarDownloadTips.AutoSize = true;
-            this.rptStaterBarDownloadTips.Dock = System.Windows.Forms.DockStyle.Right;
-            this.rptStaterBarDownloadTips.Name = "rptStaterBarDownloadTips";
-            this.rptStaterBarDownloadTips.Visible = false;
+            // rptStatusBarDownloadTips
+            this.rptStatusBarDownloadTips.AutoSize = true;
+            this.rptStatusBarDownloadTips.Dock = System.Windows.Forms.DockStyle.Right;
+            this.rptStatusBarDownloadTips.Name = "rptStatusBarDownloadTips";
+            this.rptStatusBarDownloadTips.Visible = false;
             // rptStatePanel_AlLogin
             this.rptStatePanel_AlLogin.AutoSize = true;
             this.rptStatePanel_AlLogin.Controls.Add(this.rptState_UserName);
@@ -1150,31 +1150,31 @@ namespace _torneVik.GameBox.UI
             this.rptHomeCenter_FlashRightMenu_重新下载游戏图片.Click += new System.EventHandler(this.rptHomeCenter_FlashRightMenu_重新下载游戏图片_Click);
             // rptMyFavRightMenu
             this.rptMyFavRightMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.rptMyFavRightMuen_开始游戏,
-            this.rptMyFavRightMuen_下载,
-            this.rptMyFavRightMuen_查看介绍,
-            this.rptMyFavRightMuen_评论,
-            this.rptMyFavRightMuen_删除收藏,
-            this.rptMyFavRightMuen_发送到桌面快捷方式});
+            this.rptMyFavRightMenu_开始游戏,
+            this.rptMyFavRightMenu_下载,
+            this.rptMyFavRightMenu_查看介绍,
+            this.rptMyFavRightMenu_评论,
+            this.rptMyFavRightMenu_删除收藏,
+            this.rptMyFavRightMenu_发送到桌面快捷方式});
             this.rptMyFavRightMenu.Name = "rptMyFavRightMenu";
-            // rptMyFavRightMuen_开始游戏
-            this.rptMyFavRightMuen_开始游戏.Text = "开始游戏";
-            this.rptMyFavRightMuen_开始游戏.Click += new System.EventHandler(this.rptMyFavRightMuen_开始游戏_Click);
-            // rptMyFavRightMuen_下载
-            this.rptMyFavRightMuen_下载.Text = "下载";
-            this.rptMyFavRightMuen_下载.Click += new System.EventHandler(this.rptMyFavRightMuen_下载_Click);
-            // rptMyFavRightMuen_查看介绍
-            this.rptMyFavRightMuen_查看介绍.Text = "查看介绍";
-            this.rptMyFavRightMuen_查看介绍.Click += new System.EventHandler(this.rptMyFavRightMuen_查看介绍_Click);
-            // rptMyFavRightMuen_评论
-            this.rptMyFavRightMuen_评论.Text = "评论";
-            this.rptMyFavRightMuen_评论.Click += new System.EventHandler(this.rptMyFavRightMuen_评论_Click);
-            // rptMyFavRightMuen_删除收藏
-            this.rptMyFavRightMuen_删除收藏.Text = "删除收藏";
-            this.rptMyFavRightMuen_删除收藏.Click += new System.EventHandler(this.rptMyFavRightMuen_删除收藏_Click);
-            // rptMyFavRightMuen_发送到桌面快捷方式
-            this.rptMyFavRightMuen_发送到桌面快捷方式.Text = "发送到桌面快捷方式";
-            this.rptMyFavRightMuen_发送到桌面快捷方式.Click += new System.EventHandler(this.rptMyFavRightMuen_发送到桌面快捷方式_Click);
+            // rptMyFavRightMenu_开始游戏
+            this.rptMyFavRightMenu_开始游戏.Text = "开始游戏";
+            this.rptMyFavRightMenu_开始游戏.Click += new System.EventHandler(this.rptMyFavRightMenu_开始游戏_Click);
+            // rptMyFavRightMenu_下载
+            this.rptMyFavRightMenu_下载.Text = "下载";
+            this.rptMyFavRightMenu_下载.Click += new System.EventHandler(this.rptMyFavRightMenu_下载_Click);
+            // rptMyFavRightMenu_查看介绍
+            this.rptMyFavRightMenu_查看介绍.Text = "查看介绍";
+            this.rptMyFavRightMenu_查看介绍.Click += new System.EventHandler(this.rptMyFavRightMenu_查看介绍_Click);
+            // rptMyFavRightMenu_评论
+            this.rptMyFavRightMenu_评论.Text = "评论";
+            this.rptMyFavRightMenu_评论.Click += new System.EventHandler(this.rptMyFavRightMenu_评论_Click);
+            // rptMyFavRightMenu_删除收藏
+            this.rptMyFavRightMenu_删除收藏.Text = "删除收藏";
+            this.rptMyFavRightMenu_删除收藏.Click += new System.EventHandler(this.rptMyFavRightMenu_删除收藏_Click);
+            // rptMyFavRightMenu_发送到桌面快捷方式
+            this.rptMyFavRightMenu_发送到桌面快捷方式.Text = "发送到桌面快捷方式";
+            this.rptMyFavRightMenu_发送到桌面快捷方式.Click += new System.EventHandler(this.rptMyFavRightMenu_发送到桌面快捷方式_Click);
             // rptPlayedRightMenu
             this.rptPlayedRightMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.rptPlayedRightMenu_开始玩,
@@ -1371,7 +1371,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.Button rptHomeTop_ImgView;
         private System.Windows.Forms.Button rptHomeTop_TxtView;
         private System.Windows.Forms.Button rptWebGameTop;
-        private System.Windows.Forms.TextBox rptHomeCenter_SearckKey;
+        private System.Windows.Forms.TextBox rptHomeCenter_SearchKey;
         private System.Windows.Forms.RadioButton rptHomeCenter_SearchType0;
         private System.Windows.Forms.RadioButton rptHomeCenter_SearchType1;
         private System.Windows.Forms.RadioButton rptHomeCenter_SearchType2;
@@ -1392,7 +1392,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.TabPage rptTabPage_Played;
         private _torneVik.GameBox.Control.HJLWebBrowser rptWebBrowser_Played;
         private System.Windows.Forms.PictureBox rptPlayed_pictureBox;
-        private System.Windows.Forms.Panel rptPlayd_LeftPanel;
+        private System.Windows.Forms.Panel rptPlayed_LeftPanel;
         private System.Windows.Forms.TreeView rptPlayedTree;
         private System.Windows.Forms.TabPage rptTabPage_Down;
         private _torneVik.GameBox.Control.GridLineDataGridView gv_download;
@@ -1411,7 +1411,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.TreeView rptDown_LeftTree;
         private System.Windows.Forms.ToolStrip rptDown_ToolBar;
         private System.Windows.Forms.ToolStripButton rptDown_Start;
-        private System.Windows.Forms.ToolStripButton rptDwon_Stop;
+        private System.Windows.Forms.ToolStripButton rptDown_Stop;
         private System.Windows.Forms.ToolStripButton rptDown_ReStart;
         private System.Windows.Forms.ToolStripButton rptDown_Del;
         private System.Windows.Forms.ToolStripLabel rptdown_TaskCount;
@@ -1424,7 +1424,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.Panel rptFlashLoading_panel;
         private System.Windows.Forms.ProgressBar rptFlash_progressBar;
         private System.Windows.Forms.Label rptFlashLoading;
-        private System.Windows.Forms.Label rptDwonloadUrl;
+        private System.Windows.Forms.Label rptDownloadUrl;
         private System.Windows.Forms.Label rptGameName;
         private System.Windows.Forms.Label rptSavePath;
         private System.Windows.Forms.Panel rptFlashPlayerRight;
@@ -1435,7 +1435,7 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.Label rptTips;
         private System.Windows.Forms.Panel rptState_progressBar_panel;
         private System.Windows.Forms.ProgressBar rptState_progressBar;
-        private System.Windows.Forms.Label rptStaterBarDownloadTips;
+        private System.Windows.Forms.Label rptStatusBarDownloadTips;
         private System.Windows.Forms.FlowLayoutPanel rptStatePanel_AlLogin;
         private System.Windows.Forms.LinkLabel rptState_UserName;
         private System.Windows.Forms.FlowLayoutPanel rptStatePanel_NoLogin;
@@ -1507,12 +1507,12 @@ namespace _torneVik.GameBox.UI
         private System.Windows.Forms.ToolStripMenuItem rptHomeCenter_FlashRightMenu_重新安装;
         private System.Windows.Forms.ToolStripMenuItem rptHomeCenter_FlashRightMenu_重新下载游戏图片;
         private System.Windows.Forms.ContextMenuStrip rptMyFavRightMenu;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_开始游戏;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_下载;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_查看介绍;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_评论;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_删除收藏;
-        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMuen_发送到桌面快捷方式;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_开始游戏;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_下载;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_查看介绍;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_评论;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_删除收藏;
+        private System.Windows.Forms.ToolStripMenuItem rptMyFavRightMenu_发送到桌面快捷方式;
         private System.Windows.Forms.ContextMenuStrip rptPlayedRightMenu;
         private System.Windows.Forms.ToolStripMenuItem rptPlayedRightMenu_开始玩;
         private System.Windows.Forms.ToolStripMenuItem rptPlayedRightMenu_查看介绍;

@@ -49,16 +49,16 @@ namespace _torneVik.GameBox.UI
             string fileName = gameFilePath + Path.GetFileName(gameName.Replace('\\', '/')) + "." + Utils.GetFileSuffix(gameUrl);
 
             //游戏任务数据
-            DTaskData taskDate = new DTaskData();
-            taskDate.Name = gameName;
-            taskDate.GameID = gameID;
-            taskDate.TaskType = "单机游戏";
-            taskDate.SaveMode = true;
-            taskDate.Location = new ResourceLocation() { URL = gameUrl };
-            taskDate.GameSmallPic = smallPic;
-            taskDate.FileName = fileName;
+            DTaskData taskData = new DTaskData();
+            taskData.Name = gameName;
+            taskData.GameID = gameID;
+            taskData.TaskType = "单机游戏";
+            taskData.SaveMode = true;
+            taskData.Location = new ResourceLocation() { URL = gameUrl };
+            taskData.GameSmallPic = smallPic;
+            taskData.FileName = fileName;
 
-            DownloadTaskAdd(taskDate);
+            DownloadTaskAdd(taskData);
             this.notifyIcon1.ShowBalloonTip(3, "艾克游戏盒", "《" + gameName + "》已添加到下载队列", ToolTipIcon.Info);
         }
         /// <summary>
@@ -317,7 +317,7 @@ namespace _torneVik.GameBox.UI
         private void timer2_Tick_1(object sender, EventArgs e)
         {
             DTask task;
-            double lbsped;
+            double progress;
             if (treeStateInt < 3)
             {
                 downAllSpeed = 0;
@@ -330,12 +330,12 @@ namespace _torneVik.GameBox.UI
 
                     task.Speed = task.DownloadSize - task.LastDownloadSize;
                     task.LastDownloadSize = task.DownloadSize;
-                    lbsped = 0;
+                    progress = 0;
                     if (task.DownloadSize != 0)
-                        lbsped = Convert.ToDouble(task.DownloadSize) / Convert.ToDouble(task.TaskData.FileSize) * 100;
-                    task.ProgressBar = lbsped;
+                        progress = Convert.ToDouble(task.DownloadSize) / Convert.ToDouble(task.TaskData.FileSize) * 100;
+                    task.ProgressBar = progress;
 
-                    item["ProgressBar"] = lbsped;
+                    item["ProgressBar"] = progress;
                     item["Size"] = Utils.FormatBytesStr(task.DownloadSize, false) + "/" + Utils.FormatBytesStr(task.Size, false);
                     item["Speed"] = Utils.FormatBytesStr(task.Speed) + "/秒";
                     item["TimeSpent"] = new TimeSpan(0, 0, 0, Convert.ToInt32(task.TimeSpent));
@@ -415,13 +415,13 @@ namespace _torneVik.GameBox.UI
             rptdown_AllSpeed.Text = "当前速度：" + speed + "/秒";
             if (speed != "0")
             {
-                rptStaterBarDownloadTips.Visible = true;
-                rptStaterBarDownloadTips.Text = string.Format("下载任务：{0}/{1}  速度：{2}/秒",
+                rptStatusBarDownloadTips.Visible = true;
+                rptStatusBarDownloadTips.Text = string.Format("下载任务：{0}/{1}  速度：{2}/秒",
                     m_Download.TaskMag.TaskListControl.CompletedTaskList.Count, m_Download.TaskMag.TaskList.Count, speed);
             }
             else
             {
-                rptStaterBarDownloadTips.Visible = false;
+                rptStatusBarDownloadTips.Visible = false;
             }
         }
         /// <summary>
@@ -468,11 +468,11 @@ namespace _torneVik.GameBox.UI
                 return MethodInvoke(Instance, Method, parameters);
             }
         }
-        private object InvokeChailMethod(object InstanceInvokeRequired, object Instance, string Method, object[] parameters)
+        private object InvokeChildMethod(object InstanceInvokeRequired, object Instance, string Method, object[] parameters)
         {
             if ((bool)GetPropertyValue(InstanceInvokeRequired, "InvokeRequired"))
             {
-                invokechailmethod dc = new invokechailmethod(InvokeChailMethod);
+                invokechildmethod dc = new invokechildmethod(InvokeChildMethod);
                 return this.Invoke(dc, new object[] { InstanceInvokeRequired, Instance, Method, parameters });
             }
             else
@@ -595,7 +595,7 @@ namespace _torneVik.GameBox.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rptDwon_Stop_Click(object sender, EventArgs e)
+        private void rptDown_Stop_Click(object sender, EventArgs e)
         {
             DownWorks_Stop();
         }
@@ -604,7 +604,7 @@ namespace _torneVik.GameBox.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rptDwon_ReStart_Click(object sender, EventArgs e)
+        private void rptDown_ReStart_Click(object sender, EventArgs e)
         {
             DownWorks_ReStart();
         }
@@ -662,7 +662,7 @@ namespace _torneVik.GameBox.UI
         {
             var task = (DTask)((DataRowView)bindingSource1.Current)["Task"];
             rightMenuParameter.GameID = task.TaskData.GameID;
-            ReInstallPCGame_Theard();
+            ReInstallPCGame_Thread();
         }
 
         private void rptDownRightMenu_重新下载游戏图片_Click(object sender, EventArgs e)
@@ -832,7 +832,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = false;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = false;
-                        rptDwon_Stop.Enabled = false;
+                        rptDown_Stop.Enabled = false;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
@@ -842,7 +842,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = false;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = false;
-                        rptDwon_Stop.Enabled = false;
+                        rptDown_Stop.Enabled = false;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
@@ -852,7 +852,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = true;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = false;
-                        rptDwon_Stop.Enabled = true;
+                        rptDown_Stop.Enabled = true;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
@@ -862,7 +862,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = false;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = true;
-                        rptDwon_Stop.Enabled = false;
+                        rptDown_Stop.Enabled = false;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;
@@ -872,7 +872,7 @@ namespace _torneVik.GameBox.UI
                         down_menu_stop.Enabled = true;
                         //右侧快捷菜单
                         rptDown_Start.Enabled = false;
-                        rptDwon_Stop.Enabled = true;
+                        rptDown_Stop.Enabled = true;
                         rptDown_ReStart.Enabled = true;
                         rptDown_Del.Enabled = true;
                         break;

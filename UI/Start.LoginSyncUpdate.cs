@@ -45,7 +45,7 @@ namespace _torneVik.GameBox.UI
         }
         private void rptLocalGameRightMenu_重新安装_Click(object sender, EventArgs e)
         {
-            ReInstallPCGame_Theard();
+            ReInstallPCGame_Thread();
         }
         private void rptLocalGameRightMenu_重新下载游戏图片_Click(object sender, EventArgs e)
         {
@@ -92,7 +92,7 @@ namespace _torneVik.GameBox.UI
             UserLoginComment(string.Empty, true);
         }
 
-        private void ClerStateTips()
+        private void ClearStateTips()
         {
             rptTips.Text = string.Empty;
         }
@@ -115,7 +115,7 @@ namespace _torneVik.GameBox.UI
 
         private void CheckUserLoginState()
         {
-            this.Invoke(new SetVisibleDelegate(ClerStateTips));
+            this.Invoke(new SetVisibleDelegate(ClearStateTips));
             _torneVik.GameBox.Config.UserInfo ui = UserConfig.GetInfo();
             if (ui.UserID == 0 || ui.UserName == string.Empty || ui.Password == string.Empty)
             {                
@@ -352,9 +352,9 @@ namespace _torneVik.GameBox.UI
                 MessageBox.Show("您还未登陆，您必须登陆之后才能与服务器同步！", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             else
             {
-                if (!synPlyeing)
+                if (!synPlaying)
                 {
-                    synPlyeing = true;
+                    synPlaying = true;
                     StateTips("正在连接服务器并同步......");
                     notifyIcon1.ShowBalloonTip(30000, "正在同步", "正在连接服务器并同步......", ToolTipIcon.Info);
                     Thread th = new Thread(SynPlayed);
@@ -366,7 +366,7 @@ namespace _torneVik.GameBox.UI
         private void PlayedSynSuccess()
         {
             StateTips(string.Empty);
-            synPlyeing = false;
+            synPlaying = false;
             MessageBox.Show("同步成功！\r\n\r\n与服务器上的最近玩过的游戏已保持一致！", "成功", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
         }
 
@@ -399,7 +399,7 @@ namespace _torneVik.GameBox.UI
             }
             catch (Exception ex)
             {
-                synPlyeing = false;
+                synPlaying = false;
                 StateTips("同步失败，请重试！");
                 Manage.LogManage log = new _torneVik.GameBox.Manage.LogManage();
                 log.writeLog(ex, Utils.GetStartPath() + "\\Log");
@@ -553,7 +553,7 @@ namespace _torneVik.GameBox.UI
                 MessageBox.Show("您的程序已经是最新版本了！", "自动更新", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             StateTips(string.Empty);
         }
-        private void CkechUpdate()
+        private void CheckUpdate()
         {            
             Com.Interface.AutoUpdate.AutoUpdate au = new _torneVik.GameBox.UI.Com.Interface.AutoUpdate.AutoUpdate();
             Com.Interface.AutoUpdate.VersionInfo vi = au.CheckUpdate("2.2.2");

@@ -21,8 +21,7 @@ namespace _torneVik.GameBox.UI {
             DTask task = m_Download.TaskMag.SearchGameID(gameID);
             if (task == null) return;
 
-            string operation = type;
-            switch (operation) {
+            switch (type) {
                 case "start": DownWorks_Start(task); break;
                 case "stop": DownWorks_Stop(task); break;
                 case "delete": DownWorks_Del(task); break;
@@ -140,7 +139,7 @@ namespace _torneVik.GameBox.UI {
             }
             StateTips();
         }
-        private void ReInstallPCGame_Theard() {
+        private void ReInstallPCGame_Thread() {
             Thread th = new Thread(new ThreadStart(StartReInstallPCGame));
             th.Start();
         }
@@ -331,7 +330,7 @@ namespace _torneVik.GameBox.UI {
             Process.Start("http://xyx.portal.example/Users/UserGoto.aspx?" + par);
         }
         private void rptHomeCenter_FlashRightMenu_重新安装_Click(object sender, EventArgs e) {
-            ReInstallPCGame_Theard();
+            ReInstallPCGame_Thread();
         }
 
         private void rptHomeCenter_FlashRightMenu_重新下载游戏图片_Click(object sender, EventArgs e) {
@@ -642,18 +641,18 @@ namespace _torneVik.GameBox.UI {
         private void rptwebBrowser_Center_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {
         }
 
-        private void rptHomeCenter_SearckKey_Enter(object sender, EventArgs e) {
+        private void rptHomeCenter_SearchKey_Enter(object sender, EventArgs e) {
             this.AcceptButton = rptHomeCenter_SearchComment;
-            if (rptHomeCenter_SearckKey.Text.Trim() == "请输入关键词...") {
-                rptHomeCenter_SearckKey.Text = "";
-                rptHomeCenter_SearckKey.ForeColor = Color.Black;
+            if (rptHomeCenter_SearchKey.Text.Trim() == "请输入关键词...") {
+                rptHomeCenter_SearchKey.Text = "";
+                rptHomeCenter_SearchKey.ForeColor = Color.Black;
             }
         }
 
-        private void rptHomeCenter_SearckKey_Leave(object sender, EventArgs e) {
-            if (rptHomeCenter_SearckKey.Text.Trim() == string.Empty) {
-                rptHomeCenter_SearckKey.ForeColor = Color.Gray;
-                rptHomeCenter_SearckKey.Text = "请输入关键词...";          
+        private void rptHomeCenter_SearchKey_Leave(object sender, EventArgs e) {
+            if (rptHomeCenter_SearchKey.Text.Trim() == string.Empty) {
+                rptHomeCenter_SearchKey.ForeColor = Color.Gray;
+                rptHomeCenter_SearchKey.Text = "请输入关键词...";          
             }
         }
     }

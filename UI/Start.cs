@@ -35,7 +35,7 @@ namespace _torneVik.GameBox.UI
             Stream ns = null;
             fileLength = 0;
             downLength = 0;
-            downLenght_continue = 0;
+            downLength_continue = 0;
             stopDown = false;
             localSwfPath = string.Empty;
             progressBar.Value = 0;
@@ -87,7 +87,7 @@ namespace _torneVik.GameBox.UI
                             return;
                         }
                         downLength += nReadSize;
-                        downLenght_continue += nReadSize;
+                        downLength_continue += nReadSize;
                         fs.Write(nbytes, 0, nReadSize);
                         nReadSize = ns.Read(nbytes, 0, 1024);
                         progressBar.Value = (int)(downLength * 100 / fileLength);
@@ -177,7 +177,7 @@ namespace _torneVik.GameBox.UI
 
         private void StartPlayerDownload()
         {
-            string pageUrl = rptDwonloadUrl.Text;
+            string pageUrl = rptDownloadUrl.Text;
             int lastIndex = pageUrl.LastIndexOf('/');
             string fileName = pageUrl.Substring(lastIndex + 1, pageUrl.Length - lastIndex - 1);
             fileName = rptGameName.Text + "." + _torneVik.GameBox.Common.Utils.GetFileSuffix(fileName);
@@ -196,21 +196,21 @@ namespace _torneVik.GameBox.UI
         {
             string Template = string.Empty;
             string Content = string.Empty;
-            string @where = string.Empty;
+            string where = string.Empty;
             switch (type)
             {
                 case 1:
                     Template = MyFav.FlashTemplate();
                     Content = MyFav.FlashContent();
-                    @where = "GameType = 1";
+                    where = "GameType = 1";
                     break;
                 case 2:
                     Template = MyFav.PCTemplate();
                     Content = MyFav.PCContent();
-                    @where = "GameType = 2";
+                    where = "GameType = 2";
                     break;
             }
-            DataTable dt = new FavDAO().GetList(100, @where, "CTime desc");
+            DataTable dt = new FavDAO().GetList(100, where, "CTime desc");
             int rowIndex = 0;
             StringBuilder html = new StringBuilder();
 
@@ -277,7 +277,7 @@ namespace _torneVik.GameBox.UI
             rptMyFavRightMenu.Show(Cursor.Position.X, Cursor.Position.Y);
         }
 
-        private void rptMyFavRightMuen_下载_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_下载_Click(object sender, EventArgs e)
         {
             if (rightMenuParameter.GameType == 1)
                 StartPlayerWeb2(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.ClassID, rightMenuParameter.ClassName, rightMenuParameter.GamePath, rightMenuParameter.SmallPic);
@@ -285,27 +285,27 @@ namespace _torneVik.GameBox.UI
                 PCGameDownload(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.GamePath, rightMenuParameter.SmallPic);
         }
 
-        private void rptMyFavRightMuen_开始游戏_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_开始游戏_Click(object sender, EventArgs e)
         {
             StartGame_Menu();
         }
 
-        private void rptMyFavRightMuen_查看介绍_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_查看介绍_Click(object sender, EventArgs e)
         {
             OpenIntro(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.ClassID, rightMenuParameter.GameType, rightMenuParameter.GamePath, rightMenuParameter.SmallPic);
         }
 
-        private void rptMyFavRightMuen_评论_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_评论_Click(object sender, EventArgs e)
         {
             OpenComment(rightMenuParameter.GameID, rightMenuParameter.GameName, rightMenuParameter.GameType);
         }
 
-        private void rptMyFavRightMuen_删除收藏_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_删除收藏_Click(object sender, EventArgs e)
         {
             DeleteFav();
         }
 
-        private void rptMyFavRightMuen_发送到桌面快捷方式_Click(object sender, EventArgs e)
+        private void rptMyFavRightMenu_发送到桌面快捷方式_Click(object sender, EventArgs e)
         {
             CreateShortcutToDesktop(rightMenuParameter);
         }
@@ -367,18 +367,18 @@ namespace _torneVik.GameBox.UI
         {
             string Template = string.Empty;
             string Content = string.Empty;
-            string @where = string.Empty;
+            string where = string.Empty;
             string title = string.Empty;
             switch (playedopentype)
             {
                 case 1:
-                    @where = "GameType = 1";
+                    where = "GameType = 1";
                     Template = Played.FlashTemplate();
                     Content = Played.FlashContent();
                     title = "小游戏";
                     break;
                 case 2:
-                    @where = "GameType = 2";
+                    where = "GameType = 2";
                     Template = Played.PCTemplate();
                     Content = Played.PCContent();
                     title = "单机游戏";
@@ -387,15 +387,15 @@ namespace _torneVik.GameBox.UI
             switch (playedopentime)
             {
                 case 2:
-                    @where += " And LastTime >= #" + System.DateTime.Now.AddDays(-7) + "#";
+                    where += " And LastTime >= #" + System.DateTime.Now.AddDays(-7) + "#";
                     title = "一周内玩过的" + title;
                     break;
                 case 3:
-                    @where += " And LastTime <= #" + System.DateTime.Now.AddDays(-7) + "#";
+                    where += " And LastTime <= #" + System.DateTime.Now.AddDays(-7) + "#";
                     title = "一周前玩过的" + title;
                     break;
             }
-            DataTable dt = new PlayedGameDAO().GetList(50, @where, "LastTime desc");
+            DataTable dt = new PlayedGameDAO().GetList(50, where, "LastTime desc");
             int rowIndex = 0;
             StringBuilder html = new StringBuilder();
 
@@ -490,7 +490,7 @@ namespace _torneVik.GameBox.UI
 
         private void rptPlayedRightMenu_重新安装_Click(object sender, EventArgs e)
         {
-            ReInstallPCGame_Theard();
+            ReInstallPCGame_Thread();
         }
 
         private void rptPlayedRightMenu_重新下载游戏图片_Click(object sender, EventArgs e)
