@@ -99,7 +99,6 @@ namespace _torneVik.GameBox.UI
             else
             {
                 m_Download.AddDownloadTask(taskdata);
-                int n = m_Download.TaskMag.TaskList.Count;
                 DTask task = m_Download.TaskMag.SearchGameID(taskdata.GameID);
                 task.Num = systemInfo.ThreadCount;
 

@@ -382,7 +382,6 @@ namespace _torneVik.GameBox.UI {
 
         private void rptHomeLeft_FlashTreeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e) {
             string clickUrl = e.Node.ToolTipText.Trim();
-            string toUrl = string.Empty;
 
             if (clickUrl ==string.Empty)
                 return;
@@ -405,7 +404,6 @@ namespace _torneVik.GameBox.UI {
 
         private void rptHomeLeft_PCTreeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e) {
             string clickUrl = e.Node.ToolTipText.Trim();
-            string toUrl = string.Empty;
 
             if (clickUrl == string.Empty)
                 return;

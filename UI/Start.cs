@@ -39,10 +39,8 @@ namespace _torneVik.GameBox.UI
             stopDown = false;
             localSwfPath = string.Empty;
             progressBar.Value = 0;
-            TimeSpan TS = System.DateTime.Now.TimeOfDay;
             //取得要下载的SWF文件大小
             fileLength = new HttpDownLoad().getDownLength(url);
-            string fileLength1 = _torneVik.GameBox.Common.Utils.FormatBytesStr(fileLength);
             if (fileLength > 0)
             {
                 if (File.Exists(fileName))  //文件存在则附加写入
