@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 
 using System.Diagnostics;
 using System.Net;
-using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using System.Media;
